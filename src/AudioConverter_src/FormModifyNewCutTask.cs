@@ -1,0 +1,573 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using System.Threading;
+using System.Data.Entity.Core.EntityClient;
+using App.Strings;
+using Media;
+using AppContext = Media.AppContext;
+
+
+
+namespace AudioConverter
+{
+	public partial class FormModifyNewCutTask : Form
+	{
+		public ConvertResult Result = new ConvertResult();
+
+		public string SourcePath;
+
+		private double durationSeconds;
+
+		private CutTaskState playState;
+
+		private nint playerHandle = IntPtr.Zero;
+
+		private SynchronizationContext syncContext;
+
+		private AudioPlayer.ProgressCallback progressCallback;
+
+		private AudioPlayer.CompleteCallback completeCallback;
+
+		private AudioPlayer.PlayCallback playCallback;
+
+		private System.ComponentModel.IContainer components;
+
+		private GroupBox groupBoxFile;
+
+		private Label labelFile1;
+
+		private Label labelFile2;
+
+		private Label labelFile3;
+
+		private Label labelFile4;
+
+		private GroupBox groupBoxSelection;
+
+		private Label labelSelection1;
+
+		private Label labelSelection2;
+
+		private Label labelSelection3;
+
+		private Label labelSelection4;
+
+		private Button buttonOK;
+
+		private Button buttonCancel;
+
+		private EntityCommand entityCommand;
+
+		private DecimalTextBox textBoxEnd;
+
+		private DecimalTextBox textBoxStart;
+
+		private Label labelSelection5;
+
+		private Label labelSelection6;
+
+		private Label labelSelection7;
+
+		private Label labelSelection8;
+
+		private Label labelFile5;
+
+		private DecimalTextBox textBoxPosition;
+
+		private TrackBar trackBarPosition;
+
+		private Button buttonStop;
+
+		private Button buttonPause;
+
+		private Button buttonPlay;
+
+		private Label labelFile6;
+
+		private Label labelPlayState;
+
+		private Label labelFile7;
+
+		private Label labelFile8;
+
+		private Button buttonSetStart;
+
+		private Button buttonSetEnd;
+
+		private ImageList imageListPlayerPosition;
+
+		private ImageList imageListPreviewProgress;
+
+		private ImageList imageListPreviewButton;
+
+		public FormModifyNewCutTask()
+		{
+			InitializeComponent();
+		}
+
+		private void OnPlayerEvent(int code, long position, long length)
+		{
+			syncContext.Post(HandlePlayerEvent, code);
+		}
+
+		private void OnPlaybackComplete(int code)
+		{
+			syncContext.Post(RefreshAfterPlayback, code);
+		}
+
+		private void OnPlaybackProgress(long position, long total)
+		{
+			ProgressInfo info = new ProgressInfo();
+			info.Current = position;
+			info.Total = total;
+			syncContext.Post(UpdateProgress, info);
+		}
+
+		private void HandlePlayerEvent(object argument)
+		{
+		}
+
+		private async void RefreshAfterPlayback(object argument)
+		{
+			if ((int)argument == 0 && playState == CutTaskState.Playing)
+			{
+				if (await StopPlayerAsync() == 0)
+				{
+					playState = CutTaskState.Stopped;
+					UpdateControls();
+				}
+			}
+		}
+
+		private void UpdateProgress(object argument)
+		{
+			ProgressInfo info = (ProgressInfo)argument;
+			long current = info.Current;
+			long total = info.Total;
+			if (total != 0L)
+			{
+				int percent = (int)Math.Round(current * 100d / total);
+				if (percent > 100)
+				{
+					percent = 100;
+				}
+				trackBarPosition.Value = percent;
+				double seconds = current * durationSeconds / total;
+				string text = string.Format(StringTable.GetString37(), seconds);
+				textBoxPosition.Text = text;
+			}
+		}
+
+		private void UpdateControls()
+		{
+			string stoppedText = AppContext.Instance().Translate(StringTable.GetString70());
+			string playingText = AppContext.Instance().Translate(StringTable.GetString71());
+			string pausedText = AppContext.Instance().Translate(StringTable.GetString72());
+			switch (playState)
+			{
+			case CutTaskState.Stopped:
+				buttonPlay.Enabled = true;
+				buttonPause.Enabled = false;
+				buttonStop.Enabled = false;
+				labelPlayState.Text = stoppedText;
+				trackBarPosition.Value = 0;
+				textBoxPosition.Text = StringTable.GetString73();
+				break;
+			case CutTaskState.Playing:
+				buttonPlay.Enabled = false;
+				buttonPause.Enabled = true;
+				buttonStop.Enabled = true;
+				labelPlayState.Text = playingText;
+				break;
+			case CutTaskState.Paused:
+				buttonPlay.Enabled = true;
+				buttonPause.Enabled = false;
+				buttonStop.Enabled = true;
+				labelPlayState.Text = pausedText;
+				break;
+			}
+		}
+
+		private async Task<int> StartPlaybackAsync(string path, double start, double end)
+		{
+			ConvertWorker worker = new ConvertWorker();
+			worker.Owner = this;
+			worker.FilePath = path;
+			worker.Start = start;
+			worker.End = end;
+			return await Task.Run(new Func<int>(worker.Execute));
+		}
+
+		private async Task<int> StopPlayerAsync()
+		{
+			return await Task.Run(new Func<int>(StopPlayer));
+		}
+
+		private void buttonSetStart_Click(object sender, EventArgs e)
+		{
+			textBoxStart.Text = textBoxPosition.Text;
+		}
+
+		private void buttonSetEnd_Click(object sender, EventArgs e)
+		{
+			textBoxEnd.Text = textBoxPosition.Text;
+		}
+
+		private void trackBarPosition_ValueChanged(object sender, EventArgs e)
+		{
+			if (playState != CutTaskState.Playing)
+			{
+				double seconds = (float)trackBarPosition.Value * 1f / (float)trackBarPosition.Maximum * durationSeconds;
+				textBoxPosition.Text = string.Format(StringTable.GetString37(), seconds);
+			}
+		}
+
+		private void buttonOK_Click(object sender, EventArgs e)
+		{
+			if (playState != CutTaskState.Stopped)
+			{
+				buttonStop.PerformClick();
+			}
+			decimal startValue = textBoxStart.Value;
+			decimal endValue = textBoxEnd.Value;
+			double startSeconds = decimal.ToDouble(startValue);
+			double endSeconds = decimal.ToDouble(endValue);
+			if (startSeconds > durationSeconds)
+			{
+				textBoxStart.Focus();
+				string text = AppContext.Instance().Translate(StringTable.GetString74());
+				AppContext.Instance().ShowMessage(text);
+				return;
+			}
+			if (endSeconds > durationSeconds)
+			{
+				textBoxEnd.Focus();
+				string text2 = AppContext.Instance().Translate(StringTable.GetString75());
+				AppContext.Instance().ShowMessage(text2);
+				return;
+			}
+			if (startSeconds >= endSeconds)
+			{
+				string text3 = AppContext.Instance().Translate(StringTable.GetString76());
+				AppContext.Instance().ShowMessage(text3);
+				return;
+			}
+			if (!AppContext.Instance().IsRegistered() && endSeconds - startSeconds > 300.0)
+			{
+				string lineTitle = AppContext.Instance().GetTitle();
+				string text4 = AppContext.Instance().Translate(StringTable.GetString77());
+				if (MessageBox.Show(text4, lineTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
+				{
+					AppContext.Instance().ShowRegistration();
+				}
+			}
+			else
+			{
+				Result.StartsSeconds = startSeconds;
+				Result.EndsSeconds = endSeconds;
+				base.DialogResult = DialogResult.OK;
+			}
+		}
+
+		private async void buttonPlay_Click(object sender, EventArgs e)
+		{
+			double start = decimal.ToDouble(textBoxPosition.Value);
+			int result = await StartPlaybackAsync(SourcePath, start, 0.0);
+			if (result == 0)
+			{
+				playState = CutTaskState.Playing;
+				UpdateControls();
+			}
+			else
+			{
+				string text = string.Format(AppContext.Instance().Translate(StringTable.GetString480()), result);
+				AppContext.Instance().ShowMessage(text);
+			}
+		}
+
+		private async void buttonPause_Click(object sender, EventArgs e)
+		{
+			int result = await StopPlayerAsync();
+			if (result == 0)
+			{
+				playState = CutTaskState.Paused;
+				UpdateControls();
+			}
+			else
+			{
+				string text = string.Format(AppContext.Instance().Translate(StringTable.GetString479()), result);
+				AppContext.Instance().ShowMessage(text);
+			}
+		}
+
+		private async void buttonStop_Click(object sender, EventArgs e)
+		{
+			int result = await StopPlayerAsync();
+			if (result == 0)
+			{
+				playState = CutTaskState.Stopped;
+				UpdateControls();
+			}
+			else
+			{
+				string text = string.Format(AppContext.Instance().Translate(StringTable.GetString481()), result);
+				AppContext.Instance().ShowMessage(text);
+			}
+		}
+
+		private void buttonCancel_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void FormModifyNewCutTask_DpiChanged(object sender, DpiChangedEventArgs e)
+		{
+			AdjustLayout();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(FormModifyNewCutTask));
+			groupBoxFile = new GroupBox();
+			labelFile8 = new Label();
+			labelFile7 = new Label();
+			labelPlayState = new Label();
+			labelFile6 = new Label();
+			buttonStop = new Button();
+			buttonPause = new Button();
+			buttonPlay = new Button();
+			trackBarPosition = new TrackBar();
+			textBoxPosition = new DecimalTextBox();
+			labelFile5 = new Label();
+			labelFile4 = new Label();
+			labelFile3 = new Label();
+			labelFile1 = new Label();
+			labelFile2 = new Label();
+			groupBoxSelection = new GroupBox();
+			buttonSetEnd = new Button();
+			buttonSetStart = new Button();
+			labelSelection8 = new Label();
+			labelSelection7 = new Label();
+			labelSelection5 = new Label();
+			labelSelection6 = new Label();
+			textBoxEnd = new DecimalTextBox();
+			textBoxStart = new DecimalTextBox();
+			labelSelection4 = new Label();
+			labelSelection3 = new Label();
+			labelSelection1 = new Label();
+			labelSelection2 = new Label();
+			buttonOK = new Button();
+			buttonCancel = new Button();
+			entityCommand = new EntityCommand();
+			imageListPlayerPosition = new ImageList(components);
+			imageListPreviewProgress = new ImageList(components);
+			imageListPreviewButton = new ImageList(components);
+			groupBoxFile.SuspendLayout();
+			((ISupportInitialize)trackBarPosition).BeginInit();
+			groupBoxSelection.SuspendLayout();
+			SuspendLayout();
+			groupBoxFile.Controls.Add(labelFile8);
+			groupBoxFile.Controls.Add(labelFile7);
+			groupBoxFile.Controls.Add(labelPlayState);
+			groupBoxFile.Controls.Add(labelFile6);
+			groupBoxFile.Controls.Add(buttonStop);
+			groupBoxFile.Controls.Add(buttonPause);
+			groupBoxFile.Controls.Add(buttonPlay);
+			groupBoxFile.Controls.Add(trackBarPosition);
+			groupBoxFile.Controls.Add(textBoxPosition);
+			groupBoxFile.Controls.Add(labelFile5);
+			groupBoxFile.Controls.Add(labelFile4);
+			groupBoxFile.Controls.Add(labelFile3);
+			groupBoxFile.Controls.Add(labelFile1);
+			groupBoxFile.Controls.Add(labelFile2);
+			resources.ApplyResources(groupBoxFile, StringTable.GetString78());
+			groupBoxFile.Name = StringTable.GetString78();
+			groupBoxFile.TabStop = false;
+			resources.ApplyResources(labelFile8, StringTable.GetString79());
+			labelFile8.ForeColor = Color.DarkGreen;
+			labelFile8.Name = StringTable.GetString79();
+			resources.ApplyResources(labelFile7, StringTable.GetString80());
+			labelFile7.Name = StringTable.GetString80();
+			resources.ApplyResources(labelPlayState, StringTable.GetString81());
+			labelPlayState.Name = StringTable.GetString81();
+			resources.ApplyResources(labelFile6, StringTable.GetString82());
+			labelFile6.Name = StringTable.GetString82();
+			resources.ApplyResources(buttonStop, StringTable.GetString83());
+			buttonStop.Name = StringTable.GetString83();
+			buttonStop.UseVisualStyleBackColor = true;
+			buttonStop.Click += buttonStop_Click;
+			resources.ApplyResources(buttonPause, StringTable.GetString84());
+			buttonPause.Name = StringTable.GetString84();
+			buttonPause.UseVisualStyleBackColor = true;
+			buttonPause.Click += buttonPause_Click;
+			resources.ApplyResources(buttonPlay, StringTable.GetString85());
+			buttonPlay.Name = StringTable.GetString85();
+			buttonPlay.UseVisualStyleBackColor = true;
+			buttonPlay.Click += buttonPlay_Click;
+			resources.ApplyResources(trackBarPosition, StringTable.GetString86());
+			trackBarPosition.Maximum = 100;
+			trackBarPosition.Name = StringTable.GetString86();
+			trackBarPosition.TickStyle = TickStyle.None;
+			trackBarPosition.ValueChanged += trackBarPosition_ValueChanged;
+			textBoxPosition.DecimalPlaces = 3;
+			resources.ApplyResources(textBoxPosition, StringTable.GetString87());
+			textBoxPosition.Name = StringTable.GetString87();
+			textBoxPosition.TextChanged += textBoxPosition_TextChanged;
+			resources.ApplyResources(labelFile5, StringTable.GetString88());
+			labelFile5.Name = StringTable.GetString88();
+			resources.ApplyResources(labelFile4, StringTable.GetString89());
+			labelFile4.Name = StringTable.GetString89();
+			resources.ApplyResources(labelFile3, StringTable.GetString90());
+			labelFile3.Name = StringTable.GetString90();
+			resources.ApplyResources(labelFile1, StringTable.GetString91());
+			labelFile1.Name = StringTable.GetString91();
+			resources.ApplyResources(labelFile2, StringTable.GetString92());
+			labelFile2.Name = StringTable.GetString92();
+			groupBoxSelection.Controls.Add(buttonSetEnd);
+			groupBoxSelection.Controls.Add(buttonSetStart);
+			groupBoxSelection.Controls.Add(labelSelection8);
+			groupBoxSelection.Controls.Add(labelSelection7);
+			groupBoxSelection.Controls.Add(labelSelection5);
+			groupBoxSelection.Controls.Add(labelSelection6);
+			groupBoxSelection.Controls.Add(textBoxEnd);
+			groupBoxSelection.Controls.Add(textBoxStart);
+			groupBoxSelection.Controls.Add(labelSelection4);
+			groupBoxSelection.Controls.Add(labelSelection3);
+			groupBoxSelection.Controls.Add(labelSelection1);
+			groupBoxSelection.Controls.Add(labelSelection2);
+			resources.ApplyResources(groupBoxSelection, StringTable.GetString93());
+			groupBoxSelection.Name = StringTable.GetString93();
+			groupBoxSelection.TabStop = false;
+			resources.ApplyResources(buttonSetEnd, StringTable.GetString94());
+			buttonSetEnd.Name = StringTable.GetString94();
+			buttonSetEnd.UseVisualStyleBackColor = true;
+			buttonSetEnd.Click += buttonSetEnd_Click;
+			resources.ApplyResources(buttonSetStart, StringTable.GetString95());
+			buttonSetStart.Name = StringTable.GetString95();
+			buttonSetStart.UseVisualStyleBackColor = true;
+			buttonSetStart.Click += buttonSetStart_Click;
+			resources.ApplyResources(labelSelection8, StringTable.GetString96());
+			labelSelection8.ForeColor = Color.DarkGreen;
+			labelSelection8.Name = StringTable.GetString96();
+			resources.ApplyResources(labelSelection7, StringTable.GetString97());
+			labelSelection7.ForeColor = Color.DarkGreen;
+			labelSelection7.Name = StringTable.GetString97();
+			resources.ApplyResources(labelSelection5, StringTable.GetString98());
+			labelSelection5.Name = StringTable.GetString98();
+			resources.ApplyResources(labelSelection6, StringTable.GetString99());
+			labelSelection6.Name = StringTable.GetString99();
+			textBoxEnd.AllowNegative = false;
+			textBoxEnd.DecimalPlaces = 3;
+			resources.ApplyResources(textBoxEnd, StringTable.GetString100());
+			textBoxEnd.Name = StringTable.GetString100();
+			textBoxEnd.TextChanged += textBoxEnd_TextChanged;
+			textBoxStart.AllowNegative = false;
+			textBoxStart.DecimalPlaces = 3;
+			resources.ApplyResources(textBoxStart, StringTable.GetString101());
+			textBoxStart.Name = StringTable.GetString101();
+			textBoxStart.TextChanged += textBoxStart_TextChanged;
+			resources.ApplyResources(labelSelection4, StringTable.GetString102());
+			labelSelection4.Name = StringTable.GetString102();
+			resources.ApplyResources(labelSelection3, StringTable.GetString103());
+			labelSelection3.Name = StringTable.GetString103();
+			resources.ApplyResources(labelSelection1, StringTable.GetString104());
+			labelSelection1.Name = StringTable.GetString104();
+			resources.ApplyResources(labelSelection2, StringTable.GetString105());
+			labelSelection2.Name = StringTable.GetString105();
+			resources.ApplyResources(buttonOK, StringTable.GetString144());
+			buttonOK.Name = StringTable.GetString144();
+			buttonOK.UseVisualStyleBackColor = true;
+			buttonOK.Click += buttonOK_Click;
+			buttonCancel.DialogResult = DialogResult.Cancel;
+			resources.ApplyResources(buttonCancel, StringTable.GetString13());
+			buttonCancel.Name = StringTable.GetString13();
+			buttonCancel.UseVisualStyleBackColor = true;
+			buttonCancel.Click += buttonCancel_Click;
+			entityCommand.CommandTimeout = 0;
+			entityCommand.CommandTree = null;
+			entityCommand.Connection = null;
+			entityCommand.EnablePlanCaching = true;
+			entityCommand.Transaction = null;
+			imageListPlayerPosition.ColorDepth = ColorDepth.Depth8Bit;
+			imageListPlayerPosition.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.GetString107());
+			imageListPlayerPosition.TransparentColor = Color.Transparent;
+			imageListPlayerPosition.Images.SetKeyName(0, StringTable.GetString108());
+			imageListPlayerPosition.Images.SetKeyName(1, StringTable.GetString109());
+			imageListPlayerPosition.Images.SetKeyName(2, StringTable.GetString110());
+			imageListPreviewProgress.ColorDepth = ColorDepth.Depth8Bit;
+			imageListPreviewProgress.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.GetString111());
+			imageListPreviewProgress.TransparentColor = Color.Transparent;
+			imageListPreviewProgress.Images.SetKeyName(0, StringTable.GetString112());
+			imageListPreviewProgress.Images.SetKeyName(1, StringTable.GetString113());
+			imageListPreviewProgress.Images.SetKeyName(2, StringTable.GetString114());
+			imageListPreviewButton.ColorDepth = ColorDepth.Depth8Bit;
+			imageListPreviewButton.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.GetString115());
+			imageListPreviewButton.TransparentColor = Color.Transparent;
+			imageListPreviewButton.Images.SetKeyName(0, StringTable.GetString116());
+			imageListPreviewButton.Images.SetKeyName(1, StringTable.GetString117());
+			imageListPreviewButton.Images.SetKeyName(2, StringTable.GetString118());
+			AcceptButton = buttonOK;
+			resources.ApplyResources(this, StringTable.GetString14());
+			AutoScaleMode = AutoScaleMode.Font;
+			CancelButton = buttonCancel;
+			Controls.Add(buttonCancel);
+			Controls.Add(buttonOK);
+			Controls.Add(groupBoxSelection);
+			Controls.Add(groupBoxFile);
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			MaximizeBox = false;
+			MinimizeBox = false;
+			Name = StringTable.GetString406();
+			Load += FormModifyNewCutTask_Load;
+			DpiChanged += FormModifyNewCutTask_DpiChanged;
+			groupBoxFile.ResumeLayout(false);
+			groupBoxFile.PerformLayout();
+			((ISupportInitialize)trackBarPosition).EndInit();
+			groupBoxSelection.ResumeLayout(false);
+			groupBoxSelection.PerformLayout();
+			ResumeLayout(false);
+		}
+
+		private sealed class ConvertWorker
+		{
+			public FormModifyNewCutTask Owner;
+
+			public string FilePath;
+
+			public double Start;
+
+			public double End;
+
+			internal int Execute()
+			{
+				int result = 0;
+				nint handle = AudioPlayer.CreateInstance();
+				result = AudioPlayer.SetProgressCallback(handle, Owner.progressCallback);
+				result = AudioPlayer.SetCompleteCallback(handle, Owner.completeCallback);
+				result = AudioPlayer.SetPlayCallback(handle, Owner.playCallback);
+				result = AudioPlayer.OpenFile(handle, FilePath, FilePath.Length);
+				if (result == 0)
+				{
+					result = AudioPlayer.StartPlayback(handle, Start, End);
+					if (result == 0)
+					{
+						Owner.playerHandle = handle;
+					}
+				}
+				return result;
+			}
+		}
+	}
+}

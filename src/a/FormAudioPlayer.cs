@@ -1,0 +1,171 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using App.Strings;
+using Media;
+using AppContext = Media.AppContext;
+
+namespace AudioConverter
+{
+    public partial class FormAudioPlayer : Form
+    {
+        private nint _fmodSound = (nint) 0;
+
+        public string FilePath;
+
+        private double _totalTime = 0.0;
+
+        private CutTaskState _playbackStatus;
+
+        private SynchronizationContext _context;
+
+        // サウンドシステム関連
+        private AudioPlayer.ProgressCallback _progressCallback;
+        private AudioPlayer.CompleteCallback _completeCallback;
+        private AudioPlayer.PlayCallback _playCallback;
+
+        // コンストラクタ
+        public FormAudioPlayer()
+        {
+            InitializeComponent();
+        }
+
+        #region スレッド処理
+        private void HandleProgress( int progress, long time, long totalTime ) => _context.Post( OnProgressChanged, progress );
+        private void HandleCompleted( int result ) => _context.Post( OnWorkCompleted, result );
+        private void HandleProgress2( long time, long length ) => _context.Post( OnProgressChanged2, new ProgressInfo { Time = time, Length = length } );
+        private void OnProgressChanged( object? state ) { }
+
+        private async void OnWorkCompleted( object? state ) {
+            // Run時
+            if ( (int)state! == 0 && _playbackStatus == CutTaskState.Run ) {
+                if ( await HandleStopAction2() == 0 ) {
+                    // 停止へ
+                    _playbackStatus = CutTaskState.Idle;
+                    SetButtonState();
+                }
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// ボタンの状態を設定します。
+        /// </summary>
+        private void SetButtonState() {
+            string resFailed = AppContext.GetInstance().GetString( StringTable.GetString70() );
+            string resPause = AppContext.GetInstance().GetString( StringTable.GetString71() );
+            string resStop = AppContext.GetInstance().GetString( StringTable.GetString72() );
+
+            switch ( _playbackStatus ) {
+                // 停止
+                case CutTaskState.Idle:
+                    _button_Run.Enabled = true;
+                    _button_Pause.Enabled = false;
+                    _button_Stop.Enabled = false;
+                    _label_Run.Text = resFailed;
+                    _trackBar.Value = 0;
+                    _label_Time_ProgressBar.Text = StringTable.GetString123();
+                    break;
+                case CutTaskState.Run:
+                    _button_Run.Enabled = false;
+                    _button_Pause.Enabled = true;
+                    _button_Stop.Enabled = true;
+                    _label_Run.Text = resPause;
+                    break;
+                case CutTaskState.Pause:
+                    _button_Run.Enabled = true;
+                    _button_Pause.Enabled = false;
+                    _button_Stop.Enabled = true;
+                    _label_Run.Text = resStop;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 再生処理をスレッドで実施
+        /// </summary>
+        private async Task<int> PlayTask( string filePath, double position, double length ) => await Task.Run( () => HandlePlayAction( filePath, position, length ) );
+
+        /// <summary>
+        /// 停止処理をスレッドで実施
+        /// </summary>
+        private async Task<int> HandleStopAction2() => await Task.Run( () => HandleStopAction() );
+
+        /// <summary>
+        /// トラックバーの位置から再生処理を実施
+        /// </summary>
+        private async void OnClick_Button_Run( object sender, EventArgs e ) {
+            double playbackTime = _trackBar.Value * 1.0f / (_trackBar.Maximum) * _totalTime;
+
+            int result = await PlayTask( FilePath, playbackTime, 0.0 );
+
+            if ( result == 0 ) {
+                _playbackStatus = CutTaskState.Run;
+                SetButtonState();
+            } else {
+                string message = string.Format( AppContext.GetInstance().GetString( StringTable.GetString480() ), result );
+                AppContext.GetInstance().ErrorMessageBox( message );
+            }
+        }
+
+        /// <summary>
+        /// 再生を一時停止
+        /// </summary>
+        private async void OnClick_Button_Pause( object sender, EventArgs e ) {
+            int result = await HandleStopAction2();
+
+            if ( result == 0 ) {
+                _playbackStatus = CutTaskState.Pause;
+                SetButtonState();
+            } else {
+                string message = string.Format( AppContext.GetInstance().GetString( StringTable.GetString479() ), result );
+                AppContext.GetInstance().ErrorMessageBox( message );
+            }
+        }
+
+        /// <summary>
+        /// 再生停止
+        /// </summary>
+        private async void OnClick_Button_Stop( object sender, EventArgs e ) {
+            int result = await HandleStopAction2();
+
+            if ( result == 0 ) {
+                _playbackStatus = CutTaskState.Idle;
+                SetButtonState();
+            } else {
+                string message = string.Format( AppContext.GetInstance().GetString( StringTable.GetString481() ), result );
+                AppContext.GetInstance().ErrorMessageBox( message );
+            }
+        }
+
+        private void OnDpiChanged_Form( object sender, DpiChangedEventArgs e ) {
+            UpdateDpiLayout();
+        }
+
+        #region プレイヤー API
+        /// <summary>
+        /// 再生処理をスレッドで実施
+        /// </summary>
+        private int HandlePlayAction( string filePath, double position, double length ) {
+            int result = 0;
+
+            nint player = AudioPlayer.CreateInstance();
+
+            result = AudioPlayer.SetProgressCallback( player, _progressCallback );
+            result = AudioPlayer.SetCompleteCallback( player, _completeCallback );
+            result = AudioPlayer.SetPlayCallback( player, _playCallback );
+            result = AudioPlayer.OpenFile( player, filePath, filePath.Length );
+
+            if ( result == 0 ) {
+                result = AudioPlayer.StartPlayback( player, position, length );
+                if ( result == 0 ) {
+                    _fmodSound = player;
+                }
+            }
+
+            return result;
+        }
+        #endregion
+    }
+}
