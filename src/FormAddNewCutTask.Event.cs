@@ -54,11 +54,11 @@ namespace AudioConverter
                 AppContext.GetInstance().ShowMessage(message);
                 return;
             }
-            if (!AppContext.GetInstance().IsRangePromptDisabled() && ((end - start) > 300.0)) /* 300秒 = 5分钟 */
+            if (!AppContext.GetInstance().IsRegistered() && ((end - start) > 300.0)) /* 300秒 = 5分钟 */
             {
                 string title = AppContext.GetInstance().GetQueryTitle();
                 if (MessageBox.Show(AppContext.GetInstance().GetText(StringTable.GetString77()), title, MessageBoxButtons.YesNo) == DialogResult.Yes)
-                    AppContext.GetInstance().DisableRangePrompt();
+                    AppContext.GetInstance().ShowRegistration();
                 return;
             }
 

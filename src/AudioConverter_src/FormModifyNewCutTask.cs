@@ -106,6 +106,71 @@ namespace AudioConverter
 		public FormModifyNewCutTask()
 		{
 			InitializeComponent();
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				SubscribeDpiChanged();
+			}
+		}
+
+		private void SubscribeDpiChanged()
+		{
+			DpiChanged += FormModifyNewCutTask_DpiChanged;
+		}
+
+		private void FormModifyNewCutTask_Load(object sender, EventArgs e)
+		{
+			syncContext = SynchronizationContext.Current;
+			progressCallback = OnPlayerEvent;
+			completeCallback = OnPlaybackComplete;
+			playCallback = OnPlaybackProgress;
+			durationSeconds = AudioInfo.GetFileLength(SourcePath);
+			labelFile2.Text = System.IO.Path.GetFileName(SourcePath);
+			labelFile4.Text = FormatTime(durationSeconds);
+			textBoxStart.Text = string.Format(StringTable.GetString37(), Result.StartTime);
+			textBoxEnd.Text = string.Format(StringTable.GetString37(), Result.EndTime);
+			playState = CutTaskState.Stopped;
+			UpdateControls();
+		}
+
+		private int StopPlayer()
+		{
+			int result = 0;
+			if (playerHandle != IntPtr.Zero)
+			{
+				result = AudioPlayer.StopPlayback(playerHandle);
+				AudioPlayer.CloseFile(playerHandle);
+				AudioPlayer.ReleaseInstance(playerHandle);
+				playerHandle = IntPtr.Zero;
+			}
+			return result;
+		}
+
+		private void textBoxPosition_TextChanged(object sender, EventArgs e)
+		{
+			labelFile8.Text = FormatTime(decimal.ToDouble(textBoxPosition.Value));
+		}
+
+		private void textBoxStart_TextChanged(object sender, EventArgs e)
+		{
+			labelSelection7.Text = FormatTime(decimal.ToDouble(textBoxStart.Value));
+			labelSelection6.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value - textBoxStart.Value));
+		}
+
+		private void textBoxEnd_TextChanged(object sender, EventArgs e)
+		{
+			labelSelection8.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value));
+			labelSelection6.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value - textBoxStart.Value));
+		}
+
+		private static string FormatTime(double seconds)
+		{
+			return TimeSpan.FromSeconds(Math.Max(seconds, 0)).ToString(@"hh\:mm\:ss\.fff");
+		}
+
+		private void AdjustLayout()
+		{
+			PerformLayout();
+			Invalidate(true);
 		}
 
 		private void OnPlayerEvent(int code, long position, long length)
@@ -121,7 +186,7 @@ namespace AudioConverter
 		private void OnPlaybackProgress(long position, long total)
 		{
 			ProgressInfo info = new ProgressInfo();
-			info.Current = position;
+			info.Position = position;
 			info.Total = total;
 			syncContext.Post(UpdateProgress, info);
 		}
@@ -145,7 +210,7 @@ namespace AudioConverter
 		private void UpdateProgress(object argument)
 		{
 			ProgressInfo info = (ProgressInfo)argument;
-			long current = info.Current;
+			long current = info.Position;
 			long total = info.Total;
 			if (total != 0L)
 			{
@@ -163,9 +228,9 @@ namespace AudioConverter
 
 		private void UpdateControls()
 		{
-			string stoppedText = AppContext.Instance().Translate(StringTable.GetString70());
-			string playingText = AppContext.Instance().Translate(StringTable.GetString71());
-			string pausedText = AppContext.Instance().Translate(StringTable.GetString72());
+			string stoppedText = AppContext.GetInstance().GetText(StringTable.GetString70());
+			string playingText = AppContext.GetInstance().GetText(StringTable.GetString71());
+			string pausedText = AppContext.GetInstance().GetText(StringTable.GetString72());
 			switch (playState)
 			{
 			case CutTaskState.Stopped:
@@ -238,36 +303,36 @@ namespace AudioConverter
 			if (startSeconds > durationSeconds)
 			{
 				textBoxStart.Focus();
-				string text = AppContext.Instance().Translate(StringTable.GetString74());
-				AppContext.Instance().ShowMessage(text);
+				string text = AppContext.GetInstance().GetText(StringTable.GetString74());
+				AppContext.GetInstance().ShowMessage(text);
 				return;
 			}
 			if (endSeconds > durationSeconds)
 			{
 				textBoxEnd.Focus();
-				string text2 = AppContext.Instance().Translate(StringTable.GetString75());
-				AppContext.Instance().ShowMessage(text2);
+				string text2 = AppContext.GetInstance().GetText(StringTable.GetString75());
+				AppContext.GetInstance().ShowMessage(text2);
 				return;
 			}
 			if (startSeconds >= endSeconds)
 			{
-				string text3 = AppContext.Instance().Translate(StringTable.GetString76());
-				AppContext.Instance().ShowMessage(text3);
+				string text3 = AppContext.GetInstance().GetText(StringTable.GetString76());
+				AppContext.GetInstance().ShowMessage(text3);
 				return;
 			}
-			if (!AppContext.Instance().IsRegistered() && endSeconds - startSeconds > 300.0)
+			if (!AppContext.GetInstance().IsRegistered() && endSeconds - startSeconds > 300.0)
 			{
-				string lineTitle = AppContext.Instance().GetTitle();
-				string text4 = AppContext.Instance().Translate(StringTable.GetString77());
+				string lineTitle = AppContext.GetInstance().GetQueryTitle();
+				string text4 = AppContext.GetInstance().GetText(StringTable.GetString77());
 				if (MessageBox.Show(text4, lineTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
-					AppContext.Instance().ShowRegistration();
+					AppContext.GetInstance().ShowRegistration();
 				}
 			}
 			else
 			{
-				Result.StartsSeconds = startSeconds;
-				Result.EndsSeconds = endSeconds;
+				Result.StartTime = startSeconds;
+				Result.EndTime = endSeconds;
 				base.DialogResult = DialogResult.OK;
 			}
 		}
@@ -283,8 +348,8 @@ namespace AudioConverter
 			}
 			else
 			{
-				string text = string.Format(AppContext.Instance().Translate(StringTable.GetString480()), result);
-				AppContext.Instance().ShowMessage(text);
+				string text = string.Format(AppContext.GetInstance().GetText(StringTable.GetString480()), result);
+				AppContext.GetInstance().ShowMessage(text);
 			}
 		}
 
@@ -298,8 +363,8 @@ namespace AudioConverter
 			}
 			else
 			{
-				string text = string.Format(AppContext.Instance().Translate(StringTable.GetString479()), result);
-				AppContext.Instance().ShowMessage(text);
+				string text = string.Format(AppContext.GetInstance().GetText(StringTable.GetString479()), result);
+				AppContext.GetInstance().ShowMessage(text);
 			}
 		}
 
@@ -313,8 +378,8 @@ namespace AudioConverter
 			}
 			else
 			{
-				string text = string.Format(AppContext.Instance().Translate(StringTable.GetString481()), result);
-				AppContext.Instance().ShowMessage(text);
+				string text = string.Format(AppContext.GetInstance().GetText(StringTable.GetString481()), result);
+				AppContext.GetInstance().ShowMessage(text);
 			}
 		}
 
@@ -531,7 +596,6 @@ namespace AudioConverter
 			MinimizeBox = false;
 			Name = StringTable.GetString406();
 			Load += FormModifyNewCutTask_Load;
-			DpiChanged += FormModifyNewCutTask_DpiChanged;
 			groupBoxFile.ResumeLayout(false);
 			groupBoxFile.PerformLayout();
 			((ISupportInitialize)trackBarPosition).EndInit();

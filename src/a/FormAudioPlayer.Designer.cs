@@ -151,7 +151,6 @@ namespace AudioConverter
             this.MinimizeBox = false;
             this.Name = "FormAudioPlayer";
             this.Load += new System.EventHandler(this.OnLoad_Form);
-            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.OnDpiChanged_Form);
             ((System.ComponentModel.ISupportInitialize)(this._trackBar)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -29,20 +29,76 @@ namespace AudioConverter
         public FormAudioPlayer()
         {
             InitializeComponent();
+            if ( Type.GetType( "Mono.Runtime" ) == null )
+                SubscribeDpiChanged();
+        }
+
+        private void SubscribeDpiChanged() {
+            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.OnDpiChanged_Form);
+        }
+
+        private void OnLoad_Form( object sender, EventArgs e ) {
+            _context = SynchronizationContext.Current;
+            _progressCallback = HandleProgress;
+            _completeCallback = HandleCompleted;
+            _playCallback = HandleProgress2;
+
+            _totalTime = AudioInfo.GetFileLength( FilePath );
+            _label_Time_TotalTime.Text = FormatTime( _totalTime );
+
+            _playbackStatus = CutTaskState.Stopped;
+            SetButtonState();
+        }
+
+        /// <summary>
+        /// 停止時はトラックバーの位置の時間を表示
+        /// </summary>
+        private void OnValueChanged_TrackBar( object sender, EventArgs e ) {
+            if ( _playbackStatus != CutTaskState.Playing )
+                _label_Time_ProgressBar.Text = FormatTime( _trackBar.Value * 1.0 / _trackBar.Maximum * _totalTime );
+        }
+
+        private void OnProgressChanged2( object? state ) {
+            ProgressInfo info = (ProgressInfo)state!;
+            if ( info.Total != 0 ) {
+                _trackBar.Value = (int)Math.Min( _trackBar.Maximum, Math.Round( info.Position * (double)_trackBar.Maximum / info.Total ) );
+                _label_Time_ProgressBar.Text = FormatTime( info.Position * _totalTime / info.Total );
+            }
+        }
+
+        private static string FormatTime( double seconds ) => TimeSpan.FromSeconds( Math.Max( seconds, 0 ) ).ToString( @"hh\:mm\:ss" );
+
+        /// <summary>
+        /// 再生を停止してプレイヤーを解放
+        /// </summary>
+        private int HandleStopAction() {
+            int result = 0;
+            if ( _fmodSound != (nint) 0 ) {
+                result = AudioPlayer.StopPlayback( _fmodSound );
+                AudioPlayer.CloseFile( _fmodSound );
+                AudioPlayer.ReleaseInstance( _fmodSound );
+                _fmodSound = (nint) 0;
+            }
+            return result;
+        }
+
+        private void UpdateDpiLayout() {
+            PerformLayout();
+            Invalidate( true );
         }
 
         #region スレッド処理
         private void HandleProgress( int progress, long time, long totalTime ) => _context.Post( OnProgressChanged, progress );
         private void HandleCompleted( int result ) => _context.Post( OnWorkCompleted, result );
-        private void HandleProgress2( long time, long length ) => _context.Post( OnProgressChanged2, new ProgressInfo { Time = time, Length = length } );
+        private void HandleProgress2( long time, long length ) => _context.Post( OnProgressChanged2, new ProgressInfo { Position = time, Total = length } );
         private void OnProgressChanged( object? state ) { }
 
         private async void OnWorkCompleted( object? state ) {
             // Run時
-            if ( (int)state! == 0 && _playbackStatus == CutTaskState.Run ) {
+            if ( (int)state! == 0 && _playbackStatus == CutTaskState.Playing ) {
                 if ( await HandleStopAction2() == 0 ) {
                     // 停止へ
-                    _playbackStatus = CutTaskState.Idle;
+                    _playbackStatus = CutTaskState.Stopped;
                     SetButtonState();
                 }
             }
@@ -53,13 +109,13 @@ namespace AudioConverter
         /// ボタンの状態を設定します。
         /// </summary>
         private void SetButtonState() {
-            string resFailed = AppContext.GetInstance().GetString( StringTable.GetString70() );
-            string resPause = AppContext.GetInstance().GetString( StringTable.GetString71() );
-            string resStop = AppContext.GetInstance().GetString( StringTable.GetString72() );
+            string resFailed = AppContext.GetInstance().GetText( StringTable.GetString70() );
+            string resPause = AppContext.GetInstance().GetText( StringTable.GetString71() );
+            string resStop = AppContext.GetInstance().GetText( StringTable.GetString72() );
 
             switch ( _playbackStatus ) {
                 // 停止
-                case CutTaskState.Idle:
+                case CutTaskState.Stopped:
                     _button_Run.Enabled = true;
                     _button_Pause.Enabled = false;
                     _button_Stop.Enabled = false;
@@ -67,13 +123,13 @@ namespace AudioConverter
                     _trackBar.Value = 0;
                     _label_Time_ProgressBar.Text = StringTable.GetString123();
                     break;
-                case CutTaskState.Run:
+                case CutTaskState.Playing:
                     _button_Run.Enabled = false;
                     _button_Pause.Enabled = true;
                     _button_Stop.Enabled = true;
                     _label_Run.Text = resPause;
                     break;
-                case CutTaskState.Pause:
+                case CutTaskState.Paused:
                     _button_Run.Enabled = true;
                     _button_Pause.Enabled = false;
                     _button_Stop.Enabled = true;
@@ -101,11 +157,11 @@ namespace AudioConverter
             int result = await PlayTask( FilePath, playbackTime, 0.0 );
 
             if ( result == 0 ) {
-                _playbackStatus = CutTaskState.Run;
+                _playbackStatus = CutTaskState.Playing;
                 SetButtonState();
             } else {
-                string message = string.Format( AppContext.GetInstance().GetString( StringTable.GetString480() ), result );
-                AppContext.GetInstance().ErrorMessageBox( message );
+                string message = string.Format( AppContext.GetInstance().GetText( StringTable.GetString480() ), result );
+                AppContext.GetInstance().ShowMessage( message );
             }
         }
 
@@ -116,11 +172,11 @@ namespace AudioConverter
             int result = await HandleStopAction2();
 
             if ( result == 0 ) {
-                _playbackStatus = CutTaskState.Pause;
+                _playbackStatus = CutTaskState.Paused;
                 SetButtonState();
             } else {
-                string message = string.Format( AppContext.GetInstance().GetString( StringTable.GetString479() ), result );
-                AppContext.GetInstance().ErrorMessageBox( message );
+                string message = string.Format( AppContext.GetInstance().GetText( StringTable.GetString479() ), result );
+                AppContext.GetInstance().ShowMessage( message );
             }
         }
 
@@ -131,11 +187,11 @@ namespace AudioConverter
             int result = await HandleStopAction2();
 
             if ( result == 0 ) {
-                _playbackStatus = CutTaskState.Idle;
+                _playbackStatus = CutTaskState.Stopped;
                 SetButtonState();
             } else {
-                string message = string.Format( AppContext.GetInstance().GetString( StringTable.GetString481() ), result );
-                AppContext.GetInstance().ErrorMessageBox( message );
+                string message = string.Format( AppContext.GetInstance().GetText( StringTable.GetString481() ), result );
+                AppContext.GetInstance().ShowMessage( message );
             }
         }
 

@@ -329,7 +329,6 @@ namespace AudioConverter
             this.MinimizeBox = false;
             this.Name = StringTable.GetString119();
             this.Load += new System.EventHandler(this.OnFormLoad);
-            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.OnDpiChanged);
             this.playGroupBox.ResumeLayout(false);
             this.playGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.positionTrackBar)).EndInit();

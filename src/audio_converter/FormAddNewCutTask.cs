@@ -126,9 +126,71 @@ namespace AudioConverter
             });
         }
 
+        /// <summary>
+        /// 停止播放并释放播放器句柄。
+        /// </summary>
+        private int StopPlayer()
+        {
+            int result = 0;
+            if (playerHandle != IntPtr.Zero)
+            {
+                result = AudioPlayer.StopPlayback(playerHandle);
+                AudioPlayer.CloseFile(playerHandle);
+                AudioPlayer.ReleaseInstance(playerHandle);
+                playerHandle = IntPtr.Zero;
+            }
+            return result;
+        }
+
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            syncContext = SynchronizationContext.Current;
+            progressCallback = OnPlayNotify;
+            completeCallback = OnPlayComplete;
+            playCallback = OnPlayProgress;
+
+            audioLength = AudioInfo.GetFileLength(SourcePath);
+            label8.Text = System.IO.Path.GetFileName(SourcePath);
+            label5.Text = FormatTime(audioLength);
+            startTextBox.Text = string.Format(StringTable.GetString37(), Result.StartTime);
+            endTextBox.Text = string.Format(StringTable.GetString37(), Result.EndTime);
+
+            currentState = CutTaskState.Stopped;
+            RefreshControls();
+        }
+        private void OnPositionTextChanged(object sender, EventArgs e)
+        {
+            label1.Text = FormatTime(Decimal.ToDouble(positionTextBox.Value));
+        }
+        private void OnStartTextChanged(object sender, EventArgs e)
+        {
+            label10.Text = FormatTime(Decimal.ToDouble(startTextBox.Value));
+            label12.Text = FormatTime(Decimal.ToDouble(endTextBox.Value - startTextBox.Value));
+        }
+        private void OnEndTextChanged(object sender, EventArgs e)
+        {
+            label9.Text = FormatTime(Decimal.ToDouble(endTextBox.Value));
+            label12.Text = FormatTime(Decimal.ToDouble(endTextBox.Value - startTextBox.Value));
+        }
+        private static string FormatTime(double seconds)
+        {
+            return TimeSpan.FromSeconds(Math.Max(seconds, 0)).ToString(@"hh\:mm\:ss\.fff");
+        }
+        private void UpdateDpiLayout()
+        {
+            PerformLayout();
+            Invalidate(true);
+        }
+        private void SubscribeDpiChanged()
+        {
+            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.OnDpiChanged);
+        }
+
         public FormAddNewCutTask()
         {
             InitializeComponent();
+            if (Type.GetType("Mono.Runtime") == null)
+                SubscribeDpiChanged();
         }
     }
 }

@@ -28,6 +28,38 @@ public partial class FormCutTaskManager : Form
 	public FormCutTaskManager()
 	{
 		InitializeComponent();
+		if (Type.GetType("Mono.Runtime") == null)
+		{
+			SubscribeDpiChanged();
+		}
+	}
+
+	private void SubscribeDpiChanged()
+	{
+		DpiChanged += FormCutTaskManager_DpiChanged;
+	}
+
+	private void FormCutTaskManager_Load(object sender, EventArgs e)
+	{
+		label2.Text = System.IO.Path.GetFileName(TaskStore.CurrentFileName);
+		RefreshListView();
+	}
+
+	private void RefreshListView()
+	{
+		listView1.BeginUpdate();
+		listView1.Items.Clear();
+		for (var i = 0; i < TaskStore.CutTasks.Count; i++)
+		{
+			var task = TaskStore.CutTasks[i];
+			listView1.Items.Add(new ListViewItem(new[]
+			{
+				(i + 1).ToString(),
+				string.Format(StringTable.GetString37(), task.StartTime),
+				string.Format(StringTable.GetString37(), task.EndTime),
+			}));
+		}
+		listView1.EndUpdate();
 	}
 
 	private void AdjustColumnWidth()
@@ -223,7 +255,6 @@ public partial class FormCutTaskManager : Form
 		MinimizeBox = false;
 		Name = StringTable.GetString146();
 		Load += FormCutTaskManager_Load;
-		DpiChanged += FormCutTaskManager_DpiChanged;
 		contextMenuStrip1.ResumeLayout(false);
 		ResumeLayout(false);
 		PerformLayout();

@@ -54,6 +54,51 @@ namespace RendaVik
             this.Close();
         }
 
+        /// <summary>
+        /// Downloads the URL into the temp folder under its file name, showing the progress; 0 when the whole file is saved.
+        /// </summary>
+        private int DoDefaultAction(string url)
+        {
+            try
+            {
+                string fileName = System.IO.Path.GetFileName(new Uri(url).LocalPath);
+                labelTitle.Text = fileName;
+                httpRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
+                httpResponse = (System.Net.HttpWebResponse)httpRequest.GetResponse();
+                long total = httpResponse.ContentLength;
+                long received = 0;
+                using (System.IO.Stream input = httpResponse.GetResponseStream())
+                using (System.IO.FileStream output = System.IO.File.Create(System.IO.Path.Combine(System.IO.Path.GetTempPath(), fileName)))
+                {
+                    byte[] buffer = new byte[65536];
+                    int count;
+                    while ((count = input.Read(buffer, 0, buffer.Length)) > 0)
+                    {
+                        output.Write(buffer, 0, count);
+                        received += count;
+                        labelStatus.Text = string.Format("{0} bytes received", received);
+                        if (total > 0)
+                        {
+                            progress.Value = (int)System.Math.Min(100, received * 100 / total);
+                        }
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+                }
+                httpResponse.Close();
+                if (total >= 0 && received != total)
+                {
+                    labelStatus.Text = string.Format("The transfer ended after {0} of {1} bytes.", received, total);
+                    return 1;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                labelStatus.Text = ex.Message;
+                return 1;
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
