@@ -39,8 +39,13 @@ namespace AudioConverter.Tests
             return this;
         }
 
+        private static UiScript current;
+
+        /// <summary>Starts this script; the one before it, finished or not, stops.</summary>
         public UiScript Start(int seconds = 30)
         {
+            current?.timer.Stop();
+            current = this;
             deadline = DateTime.Now.AddSeconds(seconds);
             timer.Start();
             return this;

@@ -141,13 +141,13 @@ namespace Media
                     string chName = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(new System.IntPtr(pPtr));
                     streamInfo.CodecName = chName;
 
-                    streamInfo.Duration = arrayStartTime[i];
-                    streamInfo.StartTime = arrayDuration[i];
-                    streamInfo.Width = arraySampleRate[i];
-                    streamInfo.Height = arrayChannels[i];
+                    streamInfo.Duration = arrayDuration[i];
+                    streamInfo.StartTime = arrayStartTime[i];
+                    streamInfo.Width = arrayWidth[i];
+                    streamInfo.Height = arrayHeight[i];
                     streamInfo.BitRate = arrayBitRate[i];
-                    streamInfo.Channels = arrayWidth[i];
-                    streamInfo.SampleRate = arrayHeight[i];
+                    streamInfo.Channels = arrayChannels[i];
+                    streamInfo.SampleRate = arraySampleRate[i];
 
                     streamInfos.Add(streamInfo);
 
