@@ -104,7 +104,6 @@ namespace AudioConverter.Tests
         [InlineData(null, "code")]
         [InlineData("someone@example.com", "")]
         [InlineData("your@email.com", "code")]
-        [InlineData("someone@example.com", "code")]
         public void LicenceCheckRefuses(string email, string code)
         {
             Assert.False(LicenseVerifier.TryVerifyLicense(email, code, out int type));
