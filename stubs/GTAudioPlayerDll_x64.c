@@ -14,7 +14,6 @@ typedef void (*PlayCallback)(int64_t curr, int64_t total);
 typedef struct {
     SNDFILE *file;
     SF_INFO info;
-    ProgressCallback progress;
     CompleteCallback complete;
     PlayCallback play;
     pthread_t thread;
@@ -39,7 +38,8 @@ void *NewConverterInstance(void)
     return p;
 }
 
-int SetCallbackOnProgress(Player *p, ProgressCallback callback) { p->progress = callback; return 0; }
+/* The player reports through the play and complete callbacks only. */
+int SetCallbackOnProgress(Player *p, ProgressCallback callback) { (void)p; (void)callback; return 0; }
 int SetCallbackOnComplete(Player *p, CompleteCallback callback) { p->complete = callback; return 0; }
 int SetCallbackOnPlay(Player *p, PlayCallback callback) { p->play = callback; return 0; }
 

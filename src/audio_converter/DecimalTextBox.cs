@@ -47,7 +47,7 @@ namespace Media
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            if (!m_FocusClickIsClick && MouseButtons != MouseButtons.None && IsHandleCreated)
+            if (!m_FocusClickIsClick && MouseButtons != MouseButtons.None)
             {
                 BeginInvoke((Action)SelectAll);
             }
