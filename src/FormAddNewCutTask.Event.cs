@@ -69,6 +69,7 @@ namespace AudioConverter
         private async void OnPlayClick(object sender, EventArgs e)
         {
             double start = Decimal.ToDouble(positionTextBox.Value);
+            playButton.Enabled = false;
             int result = await StartPlaybackAsync(SourcePath, start, 0);
             if (result == 0)
             {
@@ -77,6 +78,7 @@ namespace AudioConverter
             }
             else
             {
+                playButton.Enabled = true;
                 string message = string.Format(AppContext.GetInstance().GetText(StringTable.GetString480()), result);
                 AppContext.GetInstance().ShowMessage(message);
             }

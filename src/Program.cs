@@ -41,12 +41,16 @@ namespace AudioConverter
                         form.ShowDialog();
                     return 0;
                 case "bitrate":
-                    using (var form = new FormCustomAudioBitRate { BitRate = int.Parse(value) })
+                    if (!int.TryParse(value, out int bitRate))
+                        break;
+                    using (var form = new FormCustomAudioBitRate { BitRate = bitRate })
                         if (form.ShowDialog() == DialogResult.OK)
                             Console.WriteLine(form.BitRate);
                     return 0;
                 case "samplerate":
-                    using (var form = new FormCustomAudioSampleRate { SelectedRate = int.Parse(value) })
+                    if (!int.TryParse(value, out int sampleRate))
+                        break;
+                    using (var form = new FormCustomAudioSampleRate { SelectedRate = sampleRate })
                         if (form.ShowDialog() == DialogResult.OK)
                             Console.WriteLine(form.SelectedRate);
                     return 0;

@@ -111,6 +111,41 @@ namespace AudioConverter.Tests
         }
 
         [Fact]
+        public void ModifyPreviewStartsOnceAndStopsWhenTheDialogCloses()
+        {
+            FormModifyNewCutTask modify = null;
+            System.DateTime stoppedAt = System.DateTime.MaxValue;
+            int afterStop = -1;
+            string State(Form f) => UiScript.Get<Label>(f, "labelPlayState").Text;
+            var store = new CutTaskStore { CurrentFileName = UiScript.Wav(20) };
+            store.CutTasks.Add(new ConvertResult { StartTime = 2, EndTime = 5 });
+            var script = new UiScript()
+                .On<FormCutTaskManager>(f => { List(f).Items[0].Selected = true; UiScript.Click(f, "buttonModifyNewCutTask"); })
+                .On<FormModifyNewCutTask>(f =>
+                {
+                    modify = f;
+                    UiScript.Get<Button>(f, "buttonPlay").PerformClick();
+                    UiScript.Get<Button>(f, "buttonPlay").PerformClick();
+                })
+                .On<FormModifyNewCutTask>(f => UiScript.Click(f, "buttonStop"), f => State(f) == "Playing")
+                .On<FormModifyNewCutTask>(f => stoppedAt = System.DateTime.Now, f => State(f) == "Stopped")
+                .On<FormModifyNewCutTask>(f =>
+                {
+                    afterStop = UiScript.Get<TrackBar>(f, "trackBarPosition").Value;
+                    UiScript.Click(f, "buttonPlay");
+                }, f => System.DateTime.Now > stoppedAt.AddSeconds(0.6))
+                .On<FormModifyNewCutTask>(f => UiScript.Click(f, "buttonCancel"), f => State(f) == "Playing")
+                .On<FormCutTaskManager>(f => UiScript.Click(f, "buttonOk"))
+                .Start();
+            using (var form = new FormCutTaskManager { TaskStore = store })
+                form.ShowDialog();
+            Assert.True(script.Finished);
+            Assert.Equal(0, afterStop);
+            Assert.True(modify.IsDisposed);
+            Assert.Equal(System.IntPtr.Zero, UiScript.Get<System.IntPtr>(modify, "playerHandle"));
+        }
+
+        [Fact]
         public void PreviewSetsTheRangeFromThePosition()
         {
             string pausedAt = null;

@@ -340,6 +340,7 @@ namespace AudioConverter
 		private async void buttonPlay_Click(object sender, EventArgs e)
 		{
 			double start = decimal.ToDouble(textBoxPosition.Value);
+			buttonPlay.Enabled = false;
 			int result = await StartPlaybackAsync(SourcePath, start, 0.0);
 			if (result == 0)
 			{
@@ -348,6 +349,7 @@ namespace AudioConverter
 			}
 			else
 			{
+				buttonPlay.Enabled = true;
 				string text = string.Format(AppContext.GetInstance().GetText(StringTable.GetString480()), result);
 				AppContext.GetInstance().ShowMessage(text);
 			}
@@ -394,6 +396,10 @@ namespace AudioConverter
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				StopPlayer();
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
@@ -629,6 +635,11 @@ namespace AudioConverter
 					{
 						Owner.playerHandle = handle;
 					}
+				}
+				if (result != 0)
+				{
+					AudioPlayer.CloseFile(handle);
+					AudioPlayer.ReleaseInstance(handle);
 				}
 				return result;
 			}

@@ -13,6 +13,10 @@ namespace AudioConverter
         /// <param name="disposing">マネージド リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
         protected override void Dispose( bool disposing )
         {
+            if( disposing )
+            {
+                HandleStopAction();
+            }
             if( disposing && (components != null) )
             {
                 components.Dispose();

@@ -154,12 +154,14 @@ namespace AudioConverter
         private async void OnClick_Button_Run( object sender, EventArgs e ) {
             double playbackTime = _trackBar.Value * 1.0f / (_trackBar.Maximum) * _totalTime;
 
+            _button_Run.Enabled = false;
             int result = await PlayTask( FilePath, playbackTime, 0.0 );
 
             if ( result == 0 ) {
                 _playbackStatus = CutTaskState.Playing;
                 SetButtonState();
             } else {
+                _button_Run.Enabled = true;
                 string message = string.Format( AppContext.GetInstance().GetText( StringTable.GetString480() ), result );
                 AppContext.GetInstance().ShowMessage( message );
             }
@@ -218,6 +220,10 @@ namespace AudioConverter
                 if ( result == 0 ) {
                     _fmodSound = player;
                 }
+            }
+            if ( result != 0 ) {
+                AudioPlayer.CloseFile( player );
+                AudioPlayer.ReleaseInstance( player );
             }
 
             return result;

@@ -17,6 +17,10 @@ namespace AudioConverter
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                StopPlayer();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

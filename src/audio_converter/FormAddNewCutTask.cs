@@ -115,6 +115,11 @@ namespace AudioConverter
                     result = AudioPlayer.StartPlayback(player, startSeconds, endSeconds);
                     if (result == 0) playerHandle = player;
                 }
+                if (result != 0)
+                {
+                    AudioPlayer.CloseFile(player);
+                    AudioPlayer.ReleaseInstance(player);
+                }
                 return result;
             });
         }

@@ -71,7 +71,7 @@ public partial class FormCutTaskManager : Form
 
 	private void AddNewCutTask()
 	{
-		var form = new FormAddNewCutTask();
+		using var form = new FormAddNewCutTask();
 
 		form.SourcePath = TaskStore.CurrentFileName;
 
@@ -91,7 +91,7 @@ public partial class FormCutTaskManager : Form
 			var currentFileName = TaskStore.CurrentFileName;
 			var currentTask = TaskStore.CutTasks[index];
 
-			var form = new FormModifyNewCutTask
+			using var form = new FormModifyNewCutTask
 			{
 				SourcePath = currentFileName,
 				Result = currentTask,
