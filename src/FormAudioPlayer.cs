@@ -10,7 +10,7 @@ namespace AudioConverter
 {
     public partial class FormAudioPlayer : Form
     {
-        private nint _fmodSound = (nint) 0;
+        private nint _playerHandle = 0;
 
         public string FilePath;
 
@@ -41,7 +41,7 @@ namespace AudioConverter
             _context = SynchronizationContext.Current;
             _progressCallback = HandleProgress;
             _completeCallback = HandleCompleted;
-            _playCallback = HandleProgress2;
+            _playCallback = HandlePlayProgress;
 
             _totalTime = AudioInfo.GetFileLength( FilePath );
             _label_Time_TotalTime.Text = FormatTime( _totalTime );
@@ -58,7 +58,7 @@ namespace AudioConverter
                 _label_Time_ProgressBar.Text = FormatTime( _trackBar.Value * 1.0 / _trackBar.Maximum * _totalTime );
         }
 
-        private void OnProgressChanged2( object? state ) {
+        private void OnPlayProgressChanged( object? state ) {
             ProgressInfo info = (ProgressInfo)state!;
             if ( info.Total != 0 ) {
                 _trackBar.Value = (int)Math.Min( _trackBar.Maximum, Math.Round( info.Position * (double)_trackBar.Maximum / info.Total ) );
@@ -73,11 +73,11 @@ namespace AudioConverter
         /// </summary>
         private int HandleStopAction() {
             int result = 0;
-            if ( _fmodSound != (nint) 0 ) {
-                result = AudioPlayer.StopPlayback( _fmodSound );
-                AudioPlayer.CloseFile( _fmodSound );
-                AudioPlayer.ReleaseInstance( _fmodSound );
-                _fmodSound = (nint) 0;
+            if ( _playerHandle != 0 ) {
+                result = AudioPlayer.StopPlayback( _playerHandle );
+                AudioPlayer.CloseFile( _playerHandle );
+                AudioPlayer.ReleaseInstance( _playerHandle );
+                _playerHandle = 0;
             }
             return result;
         }
@@ -90,13 +90,13 @@ namespace AudioConverter
         #region スレッド処理
         private void HandleProgress( int progress, long time, long totalTime ) => _context.Post( OnProgressChanged, progress );
         private void HandleCompleted( int result ) => _context.Post( OnWorkCompleted, result );
-        private void HandleProgress2( long time, long length ) => _context.Post( OnProgressChanged2, new ProgressInfo { Position = time, Total = length } );
+        private void HandlePlayProgress( long time, long length ) => _context.Post( OnPlayProgressChanged, new ProgressInfo { Position = time, Total = length } );
         private void OnProgressChanged( object? state ) { }
 
         private async void OnWorkCompleted( object? state ) {
             // Run時
             if ( (int)state! == 0 && _playbackStatus == CutTaskState.Playing ) {
-                if ( await HandleStopAction2() == 0 ) {
+                if ( await HandleStopActionAsync() == 0 ) {
                     // 停止へ
                     _playbackStatus = CutTaskState.Stopped;
                     SetButtonState();
@@ -109,9 +109,9 @@ namespace AudioConverter
         /// ボタンの状態を設定します。
         /// </summary>
         private void SetButtonState() {
-            string resFailed = AppContext.GetInstance().GetText( StringTable.GetString70() );
-            string resPause = AppContext.GetInstance().GetText( StringTable.GetString71() );
-            string resStop = AppContext.GetInstance().GetText( StringTable.GetString72() );
+            string resStopped = AppContext.GetInstance().GetText( StringTable.GetString70() );
+            string resPlaying = AppContext.GetInstance().GetText( StringTable.GetString71() );
+            string resPaused = AppContext.GetInstance().GetText( StringTable.GetString72() );
 
             switch ( _playbackStatus ) {
                 // 停止
@@ -119,7 +119,7 @@ namespace AudioConverter
                     _button_Run.Enabled = true;
                     _button_Pause.Enabled = false;
                     _button_Stop.Enabled = false;
-                    _label_Run.Text = resFailed;
+                    _label_Run.Text = resStopped;
                     _trackBar.Value = 0;
                     _label_Time_ProgressBar.Text = StringTable.GetString123();
                     break;
@@ -127,13 +127,13 @@ namespace AudioConverter
                     _button_Run.Enabled = false;
                     _button_Pause.Enabled = true;
                     _button_Stop.Enabled = true;
-                    _label_Run.Text = resPause;
+                    _label_Run.Text = resPlaying;
                     break;
                 case CutTaskState.Paused:
                     _button_Run.Enabled = true;
                     _button_Pause.Enabled = false;
                     _button_Stop.Enabled = true;
-                    _label_Run.Text = resStop;
+                    _label_Run.Text = resPaused;
                     break;
             }
         }
@@ -146,7 +146,7 @@ namespace AudioConverter
         /// <summary>
         /// 停止処理をスレッドで実施
         /// </summary>
-        private async Task<int> HandleStopAction2() => await Task.Run( () => HandleStopAction() );
+        private async Task<int> HandleStopActionAsync() => await Task.Run( () => HandleStopAction() );
 
         /// <summary>
         /// トラックバーの位置から再生処理を実施
@@ -171,7 +171,7 @@ namespace AudioConverter
         /// 再生を一時停止
         /// </summary>
         private async void OnClick_Button_Pause( object sender, EventArgs e ) {
-            int result = await HandleStopAction2();
+            int result = await HandleStopActionAsync();
 
             if ( result == 0 ) {
                 _playbackStatus = CutTaskState.Paused;
@@ -186,7 +186,7 @@ namespace AudioConverter
         /// 再生停止
         /// </summary>
         private async void OnClick_Button_Stop( object sender, EventArgs e ) {
-            int result = await HandleStopAction2();
+            int result = await HandleStopActionAsync();
 
             if ( result == 0 ) {
                 _playbackStatus = CutTaskState.Stopped;
@@ -218,7 +218,7 @@ namespace AudioConverter
             if ( result == 0 ) {
                 result = AudioPlayer.StartPlayback( player, position, length );
                 if ( result == 0 ) {
-                    _fmodSound = player;
+                    _playerHandle = player;
                 }
             }
             if ( result != 0 ) {
