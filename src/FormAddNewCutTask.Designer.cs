@@ -39,7 +39,7 @@ namespace AudioConverter
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormAddNewCutTask));
             this.playGroupBox = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.positionTimeLabel = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.statusLabel = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -49,17 +49,17 @@ namespace AudioConverter
             this.positionTrackBar = new System.Windows.Forms.TrackBar();
             this.positionTextBox = new DecimalTextBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lengthLabel = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
+            this.fileNameLabel = new System.Windows.Forms.Label();
             this.rangeGroupBox = new System.Windows.Forms.GroupBox();
             this.setEndButton = new System.Windows.Forms.Button();
             this.setStartButton = new System.Windows.Forms.Button();
-            this.label9 = new System.Windows.Forms.Label();
-            this.label10 = new System.Windows.Forms.Label();
+            this.endTimeLabel = new System.Windows.Forms.Label();
+            this.startTimeLabel = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
-            this.label12 = new System.Windows.Forms.Label();
+            this.rangeLengthLabel = new System.Windows.Forms.Label();
             this.endTextBox = new DecimalTextBox();
             this.startTextBox = new DecimalTextBox();
             this.label13 = new System.Windows.Forms.Label();
@@ -69,9 +69,9 @@ namespace AudioConverter
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.entityCommand = new System.Data.Entity.Core.EntityClient.EntityCommand();
-            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.imageList2 = new System.Windows.Forms.ImageList(this.components);
-            this.imageList3 = new System.Windows.Forms.ImageList(this.components);
+            this.playerPositionImageList = new System.Windows.Forms.ImageList(this.components);
+            this.previewProgressImageList = new System.Windows.Forms.ImageList(this.components);
+            this.previewButtonImageList = new System.Windows.Forms.ImageList(this.components);
             this.playGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.positionTrackBar)).BeginInit();
             this.rangeGroupBox.SuspendLayout();
@@ -79,7 +79,7 @@ namespace AudioConverter
             // 
             // playGroupBox
             // 
-            this.playGroupBox.Controls.Add(this.label1);
+            this.playGroupBox.Controls.Add(this.positionTimeLabel);
             this.playGroupBox.Controls.Add(this.label2);
             this.playGroupBox.Controls.Add(this.statusLabel);
             this.playGroupBox.Controls.Add(this.label3);
@@ -89,19 +89,19 @@ namespace AudioConverter
             this.playGroupBox.Controls.Add(this.positionTrackBar);
             this.playGroupBox.Controls.Add(this.positionTextBox);
             this.playGroupBox.Controls.Add(this.label4);
-            this.playGroupBox.Controls.Add(this.label5);
+            this.playGroupBox.Controls.Add(this.lengthLabel);
             this.playGroupBox.Controls.Add(this.label6);
             this.playGroupBox.Controls.Add(this.label7);
-            this.playGroupBox.Controls.Add(this.label8);
+            this.playGroupBox.Controls.Add(this.fileNameLabel);
             resources.ApplyResources(this.playGroupBox, StringTable.GetString78());
             this.playGroupBox.Name = StringTable.GetString78();
             this.playGroupBox.TabStop = false;
             // 
-            // label1
+            // positionTimeLabel
             // 
-            resources.ApplyResources(this.label1, StringTable.GetString79());
-            this.label1.ForeColor = System.Drawing.Color.DarkGreen;
-            this.label1.Name = StringTable.GetString79();
+            resources.ApplyResources(this.positionTimeLabel, StringTable.GetString79());
+            this.positionTimeLabel.ForeColor = System.Drawing.Color.DarkGreen;
+            this.positionTimeLabel.Name = StringTable.GetString79();
             // 
             // label2
             // 
@@ -159,10 +159,10 @@ namespace AudioConverter
             resources.ApplyResources(this.label4, StringTable.GetString88());
             this.label4.Name = StringTable.GetString88();
             // 
-            // label5
+            // lengthLabel
             // 
-            resources.ApplyResources(this.label5, StringTable.GetString89());
-            this.label5.Name = StringTable.GetString89();
+            resources.ApplyResources(this.lengthLabel, StringTable.GetString89());
+            this.lengthLabel.Name = StringTable.GetString89();
             // 
             // label6
             // 
@@ -174,19 +174,19 @@ namespace AudioConverter
             resources.ApplyResources(this.label7, StringTable.GetString91());
             this.label7.Name = StringTable.GetString91();
             // 
-            // label8
+            // fileNameLabel
             // 
-            resources.ApplyResources(this.label8, StringTable.GetString92());
-            this.label8.Name = StringTable.GetString92();
+            resources.ApplyResources(this.fileNameLabel, StringTable.GetString92());
+            this.fileNameLabel.Name = StringTable.GetString92();
             // 
             // rangeGroupBox
             // 
             this.rangeGroupBox.Controls.Add(this.setEndButton);
             this.rangeGroupBox.Controls.Add(this.setStartButton);
-            this.rangeGroupBox.Controls.Add(this.label9);
-            this.rangeGroupBox.Controls.Add(this.label10);
+            this.rangeGroupBox.Controls.Add(this.endTimeLabel);
+            this.rangeGroupBox.Controls.Add(this.startTimeLabel);
             this.rangeGroupBox.Controls.Add(this.label11);
-            this.rangeGroupBox.Controls.Add(this.label12);
+            this.rangeGroupBox.Controls.Add(this.rangeLengthLabel);
             this.rangeGroupBox.Controls.Add(this.endTextBox);
             this.rangeGroupBox.Controls.Add(this.startTextBox);
             this.rangeGroupBox.Controls.Add(this.label13);
@@ -211,27 +211,27 @@ namespace AudioConverter
             this.setStartButton.UseVisualStyleBackColor = true;
             this.setStartButton.Click += new System.EventHandler(this.OnSetStartClick);
             // 
-            // label9
+            // endTimeLabel
             // 
-            resources.ApplyResources(this.label9, StringTable.GetString96());
-            this.label9.ForeColor = System.Drawing.Color.DarkGreen;
-            this.label9.Name = StringTable.GetString96();
+            resources.ApplyResources(this.endTimeLabel, StringTable.GetString96());
+            this.endTimeLabel.ForeColor = System.Drawing.Color.DarkGreen;
+            this.endTimeLabel.Name = StringTable.GetString96();
             // 
-            // label10
+            // startTimeLabel
             // 
-            resources.ApplyResources(this.label10, StringTable.GetString97());
-            this.label10.ForeColor = System.Drawing.Color.DarkGreen;
-            this.label10.Name = StringTable.GetString97();
+            resources.ApplyResources(this.startTimeLabel, StringTable.GetString97());
+            this.startTimeLabel.ForeColor = System.Drawing.Color.DarkGreen;
+            this.startTimeLabel.Name = StringTable.GetString97();
             // 
             // label11
             // 
             resources.ApplyResources(this.label11, StringTable.GetString98());
             this.label11.Name = StringTable.GetString98();
             // 
-            // label12
+            // rangeLengthLabel
             // 
-            resources.ApplyResources(this.label12, StringTable.GetString99());
-            this.label12.Name = StringTable.GetString99();
+            resources.ApplyResources(this.rangeLengthLabel, StringTable.GetString99());
+            this.rangeLengthLabel.Name = StringTable.GetString99();
             // 
             // endTextBox
             // 
@@ -291,32 +291,32 @@ namespace AudioConverter
             this.entityCommand.EnablePlanCaching = true;
             this.entityCommand.Transaction = null;
             // 
-            // imageList1
+            // playerPositionImageList
             // 
-            this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetString107())));
-            this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, StringTable.GetString108());
-            this.imageList1.Images.SetKeyName(1, StringTable.GetString109());
-            this.imageList1.Images.SetKeyName(2, StringTable.GetString110());
+            this.playerPositionImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
+            this.playerPositionImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetString107())));
+            this.playerPositionImageList.TransparentColor = System.Drawing.Color.Transparent;
+            this.playerPositionImageList.Images.SetKeyName(0, StringTable.GetString108());
+            this.playerPositionImageList.Images.SetKeyName(1, StringTable.GetString109());
+            this.playerPositionImageList.Images.SetKeyName(2, StringTable.GetString110());
             // 
-            // imageList2
+            // previewProgressImageList
             // 
-            this.imageList2.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
-            this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetString111())));
-            this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList2.Images.SetKeyName(0, StringTable.GetString112());
-            this.imageList2.Images.SetKeyName(1, StringTable.GetString113());
-            this.imageList2.Images.SetKeyName(2, StringTable.GetString114());
+            this.previewProgressImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
+            this.previewProgressImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetString111())));
+            this.previewProgressImageList.TransparentColor = System.Drawing.Color.Transparent;
+            this.previewProgressImageList.Images.SetKeyName(0, StringTable.GetString112());
+            this.previewProgressImageList.Images.SetKeyName(1, StringTable.GetString113());
+            this.previewProgressImageList.Images.SetKeyName(2, StringTable.GetString114());
             // 
-            // imageList3
+            // previewButtonImageList
             // 
-            this.imageList3.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
-            this.imageList3.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetString115())));
-            this.imageList3.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList3.Images.SetKeyName(0, StringTable.GetString116());
-            this.imageList3.Images.SetKeyName(1, StringTable.GetString117());
-            this.imageList3.Images.SetKeyName(2, StringTable.GetString118());
+            this.previewButtonImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
+            this.previewButtonImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetString115())));
+            this.previewButtonImageList.TransparentColor = System.Drawing.Color.Transparent;
+            this.previewButtonImageList.Images.SetKeyName(0, StringTable.GetString116());
+            this.previewButtonImageList.Images.SetKeyName(1, StringTable.GetString117());
+            this.previewButtonImageList.Images.SetKeyName(2, StringTable.GetString118());
             // 
             // FormAddNewCutTask
             // 
@@ -344,7 +344,7 @@ namespace AudioConverter
         #endregion
 
         private GroupBox playGroupBox;
-        private Label label1;
+        private Label positionTimeLabel;
         private Label label2;
         private Label statusLabel;
         private Label label3;
@@ -354,17 +354,17 @@ namespace AudioConverter
         private TrackBar positionTrackBar;
         private DecimalTextBox positionTextBox;
         private Label label4;
-        private Label label5;
+        private Label lengthLabel;
         private Label label6;
         private Label label7;
-        private Label label8;
+        private Label fileNameLabel;
         private GroupBox rangeGroupBox;
         private Button setEndButton;
         private Button setStartButton;
-        private Label label9;
-        private Label label10;
+        private Label endTimeLabel;
+        private Label startTimeLabel;
         private Label label11;
-        private Label label12;
+        private Label rangeLengthLabel;
         private DecimalTextBox endTextBox;
         private DecimalTextBox startTextBox;
         private Label label13;
@@ -374,8 +374,8 @@ namespace AudioConverter
         private Button okButton;
         private Button cancelButton;
         private System.Data.Entity.Core.EntityClient.EntityCommand entityCommand;
-        private ImageList imageList1;
-        private ImageList imageList2;
-        private ImageList imageList3;
+        private ImageList playerPositionImageList;
+        private ImageList previewProgressImageList;
+        private ImageList previewButtonImageList;
     }
 }

@@ -155,8 +155,8 @@ namespace AudioConverter
             playCallback = OnPlayProgress;
 
             audioLength = AudioInfo.GetFileLength(SourcePath);
-            label8.Text = System.IO.Path.GetFileName(SourcePath);
-            label5.Text = FormatTime(audioLength);
+            fileNameLabel.Text = System.IO.Path.GetFileName(SourcePath);
+            lengthLabel.Text = FormatTime(audioLength);
             startTextBox.Text = string.Format(StringTable.GetString37(), Result.StartTime);
             endTextBox.Text = string.Format(StringTable.GetString37(), Result.EndTime);
 
@@ -165,17 +165,17 @@ namespace AudioConverter
         }
         private void OnPositionTextChanged(object sender, EventArgs e)
         {
-            label1.Text = FormatTime(Decimal.ToDouble(positionTextBox.Value));
+            positionTimeLabel.Text = FormatTime(Decimal.ToDouble(positionTextBox.Value));
         }
         private void OnStartTextChanged(object sender, EventArgs e)
         {
-            label10.Text = FormatTime(Decimal.ToDouble(startTextBox.Value));
-            label12.Text = FormatTime(Decimal.ToDouble(endTextBox.Value - startTextBox.Value));
+            startTimeLabel.Text = FormatTime(Decimal.ToDouble(startTextBox.Value));
+            rangeLengthLabel.Text = FormatTime(Decimal.ToDouble(endTextBox.Value - startTextBox.Value));
         }
         private void OnEndTextChanged(object sender, EventArgs e)
         {
-            label9.Text = FormatTime(Decimal.ToDouble(endTextBox.Value));
-            label12.Text = FormatTime(Decimal.ToDouble(endTextBox.Value - startTextBox.Value));
+            endTimeLabel.Text = FormatTime(Decimal.ToDouble(endTextBox.Value));
+            rangeLengthLabel.Text = FormatTime(Decimal.ToDouble(endTextBox.Value - startTextBox.Value));
         }
         private static string FormatTime(double seconds)
         {
