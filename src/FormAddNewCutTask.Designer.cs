@@ -49,7 +49,7 @@ namespace AudioConverter
             this.positionTrackBar = new System.Windows.Forms.TrackBar();
             this.positionTextBox = new DecimalTextBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.lengthLabel = new System.Windows.Forms.Label();
+            this.fileLengthLabel = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.fileNameLabel = new System.Windows.Forms.Label();
@@ -89,7 +89,7 @@ namespace AudioConverter
             this.playGroupBox.Controls.Add(this.positionTrackBar);
             this.playGroupBox.Controls.Add(this.positionTextBox);
             this.playGroupBox.Controls.Add(this.label4);
-            this.playGroupBox.Controls.Add(this.lengthLabel);
+            this.playGroupBox.Controls.Add(this.fileLengthLabel);
             this.playGroupBox.Controls.Add(this.label6);
             this.playGroupBox.Controls.Add(this.label7);
             this.playGroupBox.Controls.Add(this.fileNameLabel);
@@ -159,10 +159,10 @@ namespace AudioConverter
             resources.ApplyResources(this.label4, StringTable.GetString88());
             this.label4.Name = StringTable.GetString88();
             // 
-            // lengthLabel
+            // fileLengthLabel
             // 
-            resources.ApplyResources(this.lengthLabel, StringTable.GetString89());
-            this.lengthLabel.Name = StringTable.GetString89();
+            resources.ApplyResources(this.fileLengthLabel, StringTable.GetString89());
+            this.fileLengthLabel.Name = StringTable.GetString89();
             // 
             // label6
             // 
@@ -354,7 +354,7 @@ namespace AudioConverter
         private TrackBar positionTrackBar;
         private DecimalTextBox positionTextBox;
         private Label label4;
-        private Label lengthLabel;
+        private Label fileLengthLabel;
         private Label label6;
         private Label label7;
         private Label fileNameLabel;

@@ -156,7 +156,7 @@ namespace AudioConverter
 
             audioLength = AudioInfo.GetFileLength(SourcePath);
             fileNameLabel.Text = System.IO.Path.GetFileName(SourcePath);
-            lengthLabel.Text = FormatTime(audioLength);
+            fileLengthLabel.Text = FormatTime(audioLength);
             startTextBox.Text = string.Format(StringTable.GetString37(), Result.StartTime);
             endTextBox.Text = string.Format(StringTable.GetString37(), Result.EndTime);
 

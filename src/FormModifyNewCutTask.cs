@@ -39,11 +39,11 @@ namespace AudioConverter
 
 		private Label labelFile1;
 
-		private Label labelFile2;
+		private Label labelFileName;
 
 		private Label labelFile3;
 
-		private Label labelFile4;
+		private Label labelFileLength;
 
 		private GroupBox groupBoxSelection;
 
@@ -67,11 +67,11 @@ namespace AudioConverter
 
 		private Label labelSelection5;
 
-		private Label labelSelection6;
+		private Label labelSelectionLength;
 
-		private Label labelSelection7;
+		private Label labelStartTime;
 
-		private Label labelSelection8;
+		private Label labelEndTime;
 
 		private Label labelFile5;
 
@@ -91,7 +91,7 @@ namespace AudioConverter
 
 		private Label labelFile7;
 
-		private Label labelFile8;
+		private Label labelPositionTime;
 
 		private Button buttonSetStart;
 
@@ -124,8 +124,8 @@ namespace AudioConverter
 			completeCallback = OnPlaybackComplete;
 			playCallback = OnPlaybackProgress;
 			durationSeconds = AudioInfo.GetFileLength(SourcePath);
-			labelFile2.Text = System.IO.Path.GetFileName(SourcePath);
-			labelFile4.Text = FormatTime(durationSeconds);
+			labelFileName.Text = System.IO.Path.GetFileName(SourcePath);
+			labelFileLength.Text = FormatTime(durationSeconds);
 			textBoxStart.Text = string.Format(StringTable.GetString37(), Result.StartTime);
 			textBoxEnd.Text = string.Format(StringTable.GetString37(), Result.EndTime);
 			playState = CutTaskState.Stopped;
@@ -147,19 +147,19 @@ namespace AudioConverter
 
 		private void textBoxPosition_TextChanged(object sender, EventArgs e)
 		{
-			labelFile8.Text = FormatTime(decimal.ToDouble(textBoxPosition.Value));
+			labelPositionTime.Text = FormatTime(decimal.ToDouble(textBoxPosition.Value));
 		}
 
 		private void textBoxStart_TextChanged(object sender, EventArgs e)
 		{
-			labelSelection7.Text = FormatTime(decimal.ToDouble(textBoxStart.Value));
-			labelSelection6.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value - textBoxStart.Value));
+			labelStartTime.Text = FormatTime(decimal.ToDouble(textBoxStart.Value));
+			labelSelectionLength.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value - textBoxStart.Value));
 		}
 
 		private void textBoxEnd_TextChanged(object sender, EventArgs e)
 		{
-			labelSelection8.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value));
-			labelSelection6.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value - textBoxStart.Value));
+			labelEndTime.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value));
+			labelSelectionLength.Text = FormatTime(decimal.ToDouble(textBoxEnd.Value - textBoxStart.Value));
 		}
 
 		private static string FormatTime(double seconds)
@@ -258,17 +258,17 @@ namespace AudioConverter
 
 		private async Task<int> StartPlaybackAsync(string path, double start, double end)
 		{
-			ConvertWorker worker = new ConvertWorker();
+			PlaybackWorker worker = new PlaybackWorker();
 			worker.Owner = this;
 			worker.FilePath = path;
 			worker.Start = start;
 			worker.End = end;
-			return await Task.Run(new Func<int>(worker.Execute));
+			return await Task.Run(worker.Execute);
 		}
 
 		private async Task<int> StopPlayerAsync()
 		{
-			return await Task.Run(new Func<int>(StopPlayer));
+			return await Task.Run(StopPlayer);
 		}
 
 		private void buttonSetStart_Click(object sender, EventArgs e)
@@ -285,7 +285,7 @@ namespace AudioConverter
 		{
 			if (playState != CutTaskState.Playing)
 			{
-				double seconds = (float)trackBarPosition.Value * 1f / (float)trackBarPosition.Maximum * durationSeconds;
+				double seconds = trackBarPosition.Value * 1f / trackBarPosition.Maximum * durationSeconds;
 				textBoxPosition.Text = string.Format(StringTable.GetString37(), seconds);
 			}
 		}
@@ -310,21 +310,21 @@ namespace AudioConverter
 			if (endSeconds > durationSeconds)
 			{
 				textBoxEnd.Focus();
-				string text2 = AppContext.GetInstance().GetText(StringTable.GetString75());
-				AppContext.GetInstance().ShowMessage(text2);
+				string text = AppContext.GetInstance().GetText(StringTable.GetString75());
+				AppContext.GetInstance().ShowMessage(text);
 				return;
 			}
 			if (startSeconds >= endSeconds)
 			{
-				string text3 = AppContext.GetInstance().GetText(StringTable.GetString76());
-				AppContext.GetInstance().ShowMessage(text3);
+				string text = AppContext.GetInstance().GetText(StringTable.GetString76());
+				AppContext.GetInstance().ShowMessage(text);
 				return;
 			}
 			if (!AppContext.GetInstance().IsRegistered() && endSeconds - startSeconds > 300.0)
 			{
-				string lineTitle = AppContext.GetInstance().GetQueryTitle();
-				string text4 = AppContext.GetInstance().GetText(StringTable.GetString77());
-				if (MessageBox.Show(text4, lineTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
+				string title = AppContext.GetInstance().GetQueryTitle();
+				string text = AppContext.GetInstance().GetText(StringTable.GetString77());
+				if (MessageBox.Show(text, title, MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
 					AppContext.GetInstance().ShowRegistration();
 				}
@@ -333,7 +333,7 @@ namespace AudioConverter
 			{
 				Result.StartTime = startSeconds;
 				Result.EndTime = endSeconds;
-				base.DialogResult = DialogResult.OK;
+				DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -412,7 +412,7 @@ namespace AudioConverter
 			components = new System.ComponentModel.Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(FormModifyNewCutTask));
 			groupBoxFile = new GroupBox();
-			labelFile8 = new Label();
+			labelPositionTime = new Label();
 			labelFile7 = new Label();
 			labelPlayState = new Label();
 			labelFile6 = new Label();
@@ -422,17 +422,17 @@ namespace AudioConverter
 			trackBarPosition = new TrackBar();
 			textBoxPosition = new DecimalTextBox();
 			labelFile5 = new Label();
-			labelFile4 = new Label();
+			labelFileLength = new Label();
 			labelFile3 = new Label();
 			labelFile1 = new Label();
-			labelFile2 = new Label();
+			labelFileName = new Label();
 			groupBoxSelection = new GroupBox();
 			buttonSetEnd = new Button();
 			buttonSetStart = new Button();
-			labelSelection8 = new Label();
-			labelSelection7 = new Label();
+			labelEndTime = new Label();
+			labelStartTime = new Label();
 			labelSelection5 = new Label();
-			labelSelection6 = new Label();
+			labelSelectionLength = new Label();
 			textBoxEnd = new DecimalTextBox();
 			textBoxStart = new DecimalTextBox();
 			labelSelection4 = new Label();
@@ -449,7 +449,7 @@ namespace AudioConverter
 			((ISupportInitialize)trackBarPosition).BeginInit();
 			groupBoxSelection.SuspendLayout();
 			SuspendLayout();
-			groupBoxFile.Controls.Add(labelFile8);
+			groupBoxFile.Controls.Add(labelPositionTime);
 			groupBoxFile.Controls.Add(labelFile7);
 			groupBoxFile.Controls.Add(labelPlayState);
 			groupBoxFile.Controls.Add(labelFile6);
@@ -459,16 +459,16 @@ namespace AudioConverter
 			groupBoxFile.Controls.Add(trackBarPosition);
 			groupBoxFile.Controls.Add(textBoxPosition);
 			groupBoxFile.Controls.Add(labelFile5);
-			groupBoxFile.Controls.Add(labelFile4);
+			groupBoxFile.Controls.Add(labelFileLength);
 			groupBoxFile.Controls.Add(labelFile3);
 			groupBoxFile.Controls.Add(labelFile1);
-			groupBoxFile.Controls.Add(labelFile2);
+			groupBoxFile.Controls.Add(labelFileName);
 			resources.ApplyResources(groupBoxFile, StringTable.GetString78());
 			groupBoxFile.Name = StringTable.GetString78();
 			groupBoxFile.TabStop = false;
-			resources.ApplyResources(labelFile8, StringTable.GetString79());
-			labelFile8.ForeColor = Color.DarkGreen;
-			labelFile8.Name = StringTable.GetString79();
+			resources.ApplyResources(labelPositionTime, StringTable.GetString79());
+			labelPositionTime.ForeColor = Color.DarkGreen;
+			labelPositionTime.Name = StringTable.GetString79();
 			resources.ApplyResources(labelFile7, StringTable.GetString80());
 			labelFile7.Name = StringTable.GetString80();
 			resources.ApplyResources(labelPlayState, StringTable.GetString81());
@@ -498,20 +498,20 @@ namespace AudioConverter
 			textBoxPosition.TextChanged += textBoxPosition_TextChanged;
 			resources.ApplyResources(labelFile5, StringTable.GetString88());
 			labelFile5.Name = StringTable.GetString88();
-			resources.ApplyResources(labelFile4, StringTable.GetString89());
-			labelFile4.Name = StringTable.GetString89();
+			resources.ApplyResources(labelFileLength, StringTable.GetString89());
+			labelFileLength.Name = StringTable.GetString89();
 			resources.ApplyResources(labelFile3, StringTable.GetString90());
 			labelFile3.Name = StringTable.GetString90();
 			resources.ApplyResources(labelFile1, StringTable.GetString91());
 			labelFile1.Name = StringTable.GetString91();
-			resources.ApplyResources(labelFile2, StringTable.GetString92());
-			labelFile2.Name = StringTable.GetString92();
+			resources.ApplyResources(labelFileName, StringTable.GetString92());
+			labelFileName.Name = StringTable.GetString92();
 			groupBoxSelection.Controls.Add(buttonSetEnd);
 			groupBoxSelection.Controls.Add(buttonSetStart);
-			groupBoxSelection.Controls.Add(labelSelection8);
-			groupBoxSelection.Controls.Add(labelSelection7);
+			groupBoxSelection.Controls.Add(labelEndTime);
+			groupBoxSelection.Controls.Add(labelStartTime);
 			groupBoxSelection.Controls.Add(labelSelection5);
-			groupBoxSelection.Controls.Add(labelSelection6);
+			groupBoxSelection.Controls.Add(labelSelectionLength);
 			groupBoxSelection.Controls.Add(textBoxEnd);
 			groupBoxSelection.Controls.Add(textBoxStart);
 			groupBoxSelection.Controls.Add(labelSelection4);
@@ -529,16 +529,16 @@ namespace AudioConverter
 			buttonSetStart.Name = StringTable.GetString95();
 			buttonSetStart.UseVisualStyleBackColor = true;
 			buttonSetStart.Click += buttonSetStart_Click;
-			resources.ApplyResources(labelSelection8, StringTable.GetString96());
-			labelSelection8.ForeColor = Color.DarkGreen;
-			labelSelection8.Name = StringTable.GetString96();
-			resources.ApplyResources(labelSelection7, StringTable.GetString97());
-			labelSelection7.ForeColor = Color.DarkGreen;
-			labelSelection7.Name = StringTable.GetString97();
+			resources.ApplyResources(labelEndTime, StringTable.GetString96());
+			labelEndTime.ForeColor = Color.DarkGreen;
+			labelEndTime.Name = StringTable.GetString96();
+			resources.ApplyResources(labelStartTime, StringTable.GetString97());
+			labelStartTime.ForeColor = Color.DarkGreen;
+			labelStartTime.Name = StringTable.GetString97();
 			resources.ApplyResources(labelSelection5, StringTable.GetString98());
 			labelSelection5.Name = StringTable.GetString98();
-			resources.ApplyResources(labelSelection6, StringTable.GetString99());
-			labelSelection6.Name = StringTable.GetString99();
+			resources.ApplyResources(labelSelectionLength, StringTable.GetString99());
+			labelSelectionLength.Name = StringTable.GetString99();
 			textBoxEnd.AllowNegative = false;
 			textBoxEnd.DecimalPlaces = 3;
 			resources.ApplyResources(textBoxEnd, StringTable.GetString100());
@@ -610,7 +610,7 @@ namespace AudioConverter
 			ResumeLayout(false);
 		}
 
-		private sealed class ConvertWorker
+		private sealed class PlaybackWorker
 		{
 			public FormModifyNewCutTask Owner;
 
