@@ -1,12 +1,10 @@
 using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using App.Strings;
 using Media;
 
 namespace AudioConverter;
 
-[SuppressMessage("ReSharper", "AccessToDisposedClosure")]
 public class FormCustomAudioSampleRate : Form
 {
 	public int SelectedRate;

@@ -9,7 +9,7 @@ public partial class FormCutTaskManager : Form
 	public CutTaskStore TaskStore;
 
 	private IContainer components;
-	private ListView listView1;
+	private ListView listViewCutTasks;
 	private Label label1;
 	private Button buttonAddNewCutTask;
 	private Button buttonDeleteCutTask;
@@ -18,7 +18,7 @@ public partial class FormCutTaskManager : Form
 	private ColumnHeader columnHeader1;
 	private ColumnHeader columnHeader2;
 	private ColumnHeader columnHeader3;
-	private Label label2;
+	private Label labelFileName;
 	private Label label3;
 	private ContextMenuStrip contextMenuStrip1;
 	private ToolStripMenuItem toolStripMenuItemAddNewCutTask;
@@ -41,25 +41,25 @@ public partial class FormCutTaskManager : Form
 
 	private void FormCutTaskManager_Load(object sender, EventArgs e)
 	{
-		label2.Text = System.IO.Path.GetFileName(TaskStore.CurrentFileName);
+		labelFileName.Text = System.IO.Path.GetFileName(TaskStore.CurrentFileName);
 		RefreshListView();
 	}
 
 	private void RefreshListView()
 	{
-		listView1.BeginUpdate();
-		listView1.Items.Clear();
+		listViewCutTasks.BeginUpdate();
+		listViewCutTasks.Items.Clear();
 		for (var i = 0; i < TaskStore.CutTasks.Count; i++)
 		{
 			var task = TaskStore.CutTasks[i];
-			listView1.Items.Add(new ListViewItem(new[]
+			listViewCutTasks.Items.Add(new ListViewItem(new[]
 			{
 				(i + 1).ToString(),
 				string.Format(StringTable.GetString37(), task.StartTime),
 				string.Format(StringTable.GetString37(), task.EndTime),
 			}));
 		}
-		listView1.EndUpdate();
+		listViewCutTasks.EndUpdate();
 	}
 
 	private void AdjustColumnWidth()
@@ -85,9 +85,9 @@ public partial class FormCutTaskManager : Form
 
 	private void ModifyNewCutTask()
 	{
-		if (listView1.SelectedItems.Count > 0)
+		if (listViewCutTasks.SelectedItems.Count > 0)
 		{
-			var index = listView1.SelectedItems[0].Index;
+			var index = listViewCutTasks.SelectedItems[0].Index;
 			var currentFileName = TaskStore.CurrentFileName;
 			var currentTask = TaskStore.CutTasks[index];
 
@@ -103,9 +103,9 @@ public partial class FormCutTaskManager : Form
 
 	private void DeleteNewCutTask()
 	{
-		if (listView1.SelectedItems.Count > 0)
+		if (listViewCutTasks.SelectedItems.Count > 0)
 		{
-			var index = listView1.SelectedItems[0].Index;
+			var index = listViewCutTasks.SelectedItems[0].Index;
 			TaskStore.CutTasks.RemoveAt(index);
 			RefreshListView();
 		}
@@ -163,7 +163,7 @@ public partial class FormCutTaskManager : Form
 	{
 		components = new Container();
 		var resources = new ComponentResourceManager(typeof(FormCutTaskManager));
-		listView1 = new ListView();
+		listViewCutTasks = new ListView();
 		columnHeader1 = new ColumnHeader();
 		columnHeader2 = new ColumnHeader();
 		columnHeader3 = new ColumnHeader();
@@ -176,19 +176,19 @@ public partial class FormCutTaskManager : Form
 		buttonDeleteCutTask = new Button();
 		buttonModifyNewCutTask = new Button();
 		buttonOk = new Button();
-		label2 = new Label();
+		labelFileName = new Label();
 		label3 = new Label();
 		contextMenuStrip1.SuspendLayout();
 		SuspendLayout();
 
-		listView1.Columns.AddRange(new[] { columnHeader1, columnHeader2, columnHeader3 });
-		listView1.ContextMenuStrip = contextMenuStrip1;
-		listView1.FullRowSelect = true;
-		listView1.GridLines = true;
-		resources.ApplyResources(listView1, StringTable.GetString134());
-		listView1.Name = StringTable.GetString134();
-		listView1.UseCompatibleStateImageBehavior = false;
-		listView1.View = View.Details;
+		listViewCutTasks.Columns.AddRange(new[] { columnHeader1, columnHeader2, columnHeader3 });
+		listViewCutTasks.ContextMenuStrip = contextMenuStrip1;
+		listViewCutTasks.FullRowSelect = true;
+		listViewCutTasks.GridLines = true;
+		resources.ApplyResources(listViewCutTasks, StringTable.GetString134());
+		listViewCutTasks.Name = StringTable.GetString134();
+		listViewCutTasks.UseCompatibleStateImageBehavior = false;
+		listViewCutTasks.View = View.Details;
 
 		resources.ApplyResources(columnHeader1, StringTable.GetString135());
 		resources.ApplyResources(columnHeader2, StringTable.GetString136());
@@ -234,8 +234,8 @@ public partial class FormCutTaskManager : Form
 		buttonOk.UseVisualStyleBackColor = true;
 		buttonOk.Click += buttonOk_Click;
 
-		resources.ApplyResources(label2, StringTable.GetString125());
-		label2.Name = StringTable.GetString125();
+		resources.ApplyResources(labelFileName, StringTable.GetString125());
+		labelFileName.Name = StringTable.GetString125();
 
 		resources.ApplyResources(label3, StringTable.GetString145());
 		label3.Name = StringTable.GetString145();
@@ -243,13 +243,13 @@ public partial class FormCutTaskManager : Form
 		resources.ApplyResources(this, StringTable.GetString14());
 		AutoScaleMode = AutoScaleMode.Font;
 		Controls.Add(label3);
-		Controls.Add(label2);
+		Controls.Add(labelFileName);
 		Controls.Add(buttonOk);
 		Controls.Add(buttonModifyNewCutTask);
 		Controls.Add(buttonDeleteCutTask);
 		Controls.Add(buttonAddNewCutTask);
 		Controls.Add(label1);
-		Controls.Add(listView1);
+		Controls.Add(listViewCutTasks);
 		FormBorderStyle = FormBorderStyle.FixedSingle;
 		MaximizeBox = false;
 		MinimizeBox = false;

@@ -8,7 +8,7 @@ namespace AudioConverter.Tests
 {
     public class CutTaskTests
     {
-        private static ListView List(FormCutTaskManager f) => UiScript.Get<ListView>(f, "listView1");
+        private static ListView List(FormCutTaskManager f) => UiScript.Get<ListView>(f, "listViewCutTasks");
 
         private static void SetRange(Form f, string startBox, string endBox, string start, string end)
         {
