@@ -80,10 +80,10 @@ int FreeConverterInstance(Player *p)
     return 0;
 }
 
-int Open(Player *p, const uint16_t *path, int flags)
+int Open(Player *p, const uint16_t *path, int size)
 {
     char utf8[4096];
-    (void)flags;
+    (void)size;
     if (!p)
         return -1;
     Close(p);

@@ -30,13 +30,13 @@ namespace Media
         static extern int __SetCallbackOnPlay(System.IntPtr handle, PlayCallback callback);
 
         [System.Runtime.InteropServices.DllImport("GTAudioPlayerDll_x64.dll", EntryPoint = "Open", CharSet = System.Runtime.InteropServices.CharSet.Unicode, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        static extern int __Open(System.IntPtr handle, string pathFile, int flags);
+        static extern int __Open(System.IntPtr handle, string pathFile, int size);
 
         [System.Runtime.InteropServices.DllImport("GTAudioPlayerDll_x64.dll", EntryPoint = "Close", CharSet = System.Runtime.InteropServices.CharSet.Unicode, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         static extern int __Close(System.IntPtr handle);
 
         [System.Runtime.InteropServices.DllImport("GTAudioPlayerDll_x64.dll", EntryPoint = "Start", CharSet = System.Runtime.InteropServices.CharSet.Unicode, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        static extern int __Start(System.IntPtr handle, double duration, double sampleRate);
+        static extern int __Start(System.IntPtr handle, double start, double end);
 
         [System.Runtime.InteropServices.DllImport("GTAudioPlayerDll_x64.dll", EntryPoint = "Stop", CharSet = System.Runtime.InteropServices.CharSet.Unicode, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         static extern int __Stop(System.IntPtr handle);
@@ -71,17 +71,17 @@ namespace Media
             return __SetCallbackOnPlay(handle, callback);
         }
 
-        public static int OpenFile(System.IntPtr handle, string pathFile, int flags)
+        public static int OpenFile(System.IntPtr handle, string pathFile, int size)
         {
-            return __Open(handle, pathFile, flags);
+            return __Open(handle, pathFile, size);
         }
         public static int CloseFile(System.IntPtr handle)
         {
             return __Close(handle);
         }
-        public static int StartPlayback(System.IntPtr handle, double duration, double sampleRate)
+        public static int StartPlayback(System.IntPtr handle, double start, double end)
         {
-            return __Start(handle, duration, sampleRate);
+            return __Start(handle, start, end);
         }
 
         public static int StopPlayback(System.IntPtr handle)

@@ -2,9 +2,9 @@ namespace Media
 {
     public class MediaStreamInfo
     {
-        public int Index;
+        public int TypeIndex;
 
-        public int Kind;
+        public int StreamIndex;
 
         public int MediaType;
 

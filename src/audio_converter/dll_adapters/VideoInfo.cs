@@ -100,7 +100,7 @@ namespace Media
             int[] arrayTypeIndex = new int[numStreams];
             int[] arrayStreamIndex = new int[numStreams];
             int[] arrayMediaType = new int[numStreams];
-            System.IntPtr pArrayName = System.Runtime.InteropServices.Marshal.AllocHGlobal(512 * numStreams);
+            System.IntPtr pArrayName = System.Runtime.InteropServices.Marshal.AllocHGlobal(STREAM_MEDIA_TYPE_COUNT * numStreams);
 
             double[] arrayStartTime = new double[numStreams];
             double[] arrayDuration = new double[numStreams];
@@ -134,8 +134,8 @@ namespace Media
                 {
                     MediaStreamInfo streamInfo = new MediaStreamInfo();
 
-                    streamInfo.Index = arrayTypeIndex[i];
-                    streamInfo.Kind = arrayStreamIndex[i];
+                    streamInfo.TypeIndex = arrayTypeIndex[i];
+                    streamInfo.StreamIndex = arrayStreamIndex[i];
                     streamInfo.MediaType = arrayMediaType[i];
 
                     string chName = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(new System.IntPtr(pPtr));
@@ -151,7 +151,7 @@ namespace Media
 
                     streamInfos.Add(streamInfo);
 
-                    pPtr = pPtr + 512;
+                    pPtr = pPtr + STREAM_MEDIA_TYPE_COUNT;
                 }
             }
             System.Runtime.InteropServices.Marshal.FreeHGlobal(pArrayName);
